@@ -1,0 +1,18 @@
+namespace Lib
+{
+    public class Const
+    {
+        public static string UrlSite
+        {
+            get
+            {
+                return @"http://site.example/";
+            }
+        }
+    }
+
+
+    public class Class1
+    {
+    }
+}
