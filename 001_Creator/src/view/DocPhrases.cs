@@ -154,7 +154,7 @@ namespace Creator.view
         private void smiCopyTime_Click(object sender, EventArgs e)
         {
             // Copying timings needs the English audio file in the study.
-            if (!study.files.dic.ContainsKey(FileType.Audio))
+            if (!study.files.dic.ContainsKey(FileType.eng))
             {
                 System.Windows.Forms.MessageBox.Show("Нет английского звука");
             }
@@ -187,7 +187,7 @@ namespace Creator.view
 
         private void smiIndentOnce_Click(object sender, EventArgs e)
         {
-            study.recs.SetIndent(Lib.study.recs.Indent.Once);
+            study.recs.SetIndent(Lib.study.recs.Indent.once);
         }
 
 

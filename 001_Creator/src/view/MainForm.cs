@@ -1,11 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TAB=Lib.study.Tab;
-using CROLES=Lib.study.Consts.roles;
-using SHOTKEY=CsApp.Base.Base.ShotKey;
-using CONS=CsApp.Base.Consts;
-using IO=CsApp.Base.IO;
-using CsApp.Base;
 
 namespace Creator.view {
 
@@ -18,7 +12,7 @@ namespace Creator.view {
 			InitializeComponent();
 			// Moves the tool strip to the back of the child order so that it docks outermost,
 			// ahead of any docked panels the base form adds.
-			Controls.SetChildIndex(toolStrip1,-1);
+			Controls.SetChildIndex(toolStrip1,Controls.Count-1);
 			if(!DesignMode) Init();
 			title=Text+" "+Application.ProductVersion;
 			Text=title;

@@ -59,7 +59,7 @@ namespace Creator.view {
       // The Tag carries the FileType that uc_UICheckOn reads back. All three controls share the
       // one slider.
       dic = new Dictionary<FileType, ucPositions>() {
-        { FileType.Eng, ucEng}, { FileType.Rus, ucRus}, { FileType.mp4Slow, ucSlow}
+        { FileType.eng, ucEng}, { FileType.rus, ucRus}, { FileType.slow, ucSlow}
       };
       dic.Keys.ToList().ForEach(x => {
         dic[x].Tag = x;
@@ -90,12 +90,12 @@ namespace Creator.view {
       sel = (FileType)uc.Tag;
       // Despite the name, this is the length of the newly selected track.
       int old_v = media.GetLength(sel.Value);
-      if (first_sel == FileType.mp4Slow)
+      if (first_sel == FileType.slow)
       { 
         track.Value = media.ChangePos(track.Value, true);
       }
       track.Maximum = old_v;
-      if (sel == FileType.mp4Slow) track.Value = media.ChangePos(track.Value, false);
+      if (sel == FileType.slow) track.Value = media.ChangePos(track.Value, false);
       lbLong.Text = Media.TimeToStr(track.Maximum);
       ServDraw();
     }

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Lib.study;
 using Lib.study.recs;
-using Lib.study.ssd;
 
 namespace Creator.view
 {

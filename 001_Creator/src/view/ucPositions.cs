@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Lib.study.recs;
 using Lib.study;
-using Lib.study.markers;
 
 namespace Creator.view
 {
@@ -133,17 +132,17 @@ namespace Creator.view
 
         private void llCopy_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // WV times are converted from the VID times through ChangePos; every other type copies
-            // the VID times unchanged.
-            if (FT == FileType.WV)
+            // Slow-track times are converted from the English times through ChangePos; every other type copies
+            // the English times unchanged.
+            if (FT == FileType.slow)
             {
-                rec.mark[FT].SetStart(study.media.ChangePos(rec.mark[FileType.VID].Start, false), true);
-                rec.mark[FT].SetEnd(study.media.ChangePos(rec.mark[FileType.VID].End, false), true);
+                rec.mark[FT].SetStart(study.media.ChangePos(rec.mark[FileType.eng].Start, false), true);
+                rec.mark[FT].SetEnd(study.media.ChangePos(rec.mark[FileType.eng].End, false), true);
             }
             else
             {
-                rec.mark[FT].SetStart(rec.mark[FileType.VID].Start, true);
-                rec.mark[FT].SetEnd(rec.mark[FileType.VID].End, true);
+                rec.mark[FT].SetStart(rec.mark[FileType.eng].Start, true);
+                rec.mark[FT].SetEnd(rec.mark[FileType.eng].End, true);
             }
         }
 

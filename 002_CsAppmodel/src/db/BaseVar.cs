@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace CsApp.model.db
 {
+  using Model = CsApp.model;
   public class BaseVar : Base
   {
     [Key]

@@ -4,6 +4,7 @@ using System.Drawing;
 
 namespace CsApp.model.db
 {
+  using Model = CsApp.model;
   [Table("frm_style")]
   public class TFrmStyle : Base
   {

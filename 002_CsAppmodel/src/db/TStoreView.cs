@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace CsApp.model.db
 {
+  using Model = CsApp.model;
   [Table("store_view")]
   public class TStoreView : Base
   {

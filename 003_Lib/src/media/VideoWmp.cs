@@ -38,6 +38,7 @@ namespace Lib.media
         }
 
 
+        AxWindowsMediaPlayer wmp = null;
         int height = 0;
         int width = 0;
 

@@ -1,12 +1,10 @@
 using System.Data.Entity;
 using System.Windows.Forms;
 
-using Csgl.UI;
 using CsApp;
 using CsApp.model;
 using Lib.model.db;
 using Lib.study.files;
-using Lib.study.feed;
 
 namespace Lib.model
 {

@@ -5,7 +5,6 @@ using System.Xml.Linq;
 
 
 using Lib;
-using Lib.crutch;
 using Lib.study;
 using Lib.study.roles;
 using Lib.study.recs;
@@ -25,6 +24,7 @@ namespace Lib.study
 
     // ---- constructors ----
     public Recs(Study study) { 
+      list = new List<Rec>();
       this.study = study; 
     }
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
-using Lib.crutch;
 using Lib.study.roles;
 using Lib.xmlStorage;
 

@@ -1,7 +1,5 @@
 using Csgl.Ext;
 
-using CsApp.study.files;
-using CsApp.media;
 
 using Lib.model;
 using Lib.study.roles;

@@ -3,7 +3,6 @@ using System.Xml.Linq;
 
 
 using Lib;
-using Lib.crutch;
 
 namespace Lib.study.recs
 {

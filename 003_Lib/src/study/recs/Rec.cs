@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
 using Lib;
-using Lib.crutch;
 
 using Lib.study;
 using Lib.study.roles;

@@ -1,0 +1,83 @@
+// Stand-in for the WeifenLuo DockPanelSuite docking library (WeifenLuo.WinFormsUI.Docking):
+// only the members this program calls. A DockPanel shows every DockContent it holds side by side
+// in a grid, each in a frame titled with the panel's text; there is no dragging or floating.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace WeifenLuo.WinFormsUI.Docking
+{
+    [Flags]
+    public enum DockAreas { Float = 1, DockLeft = 2, DockRight = 4, DockTop = 8, DockBottom = 16, Document = 32 }
+
+    public class DockContentHandler { }
+
+    public class DockPane { }
+
+    public class DockContent : Form
+    {
+        public DockAreas DockAreas { get; set; }
+        public DockPanel DockPanel { get; private set; }
+
+        public void Show(DockPanel panel)
+        {
+            DockPanel = panel;
+            panel.Add(this);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            DockPanel?.Remove(this);
+            DockPanel = null;
+            base.OnFormClosed(e);
+        }
+    }
+
+    public class DockPanel : Panel
+    {
+        readonly List<DockContent> contents = new List<DockContent>();
+
+        public IEnumerable<DockContent> Contents => contents;
+
+        internal void Add(DockContent content)
+        {
+            if (contents.Contains(content)) return;
+            content.TopLevel = false;
+            content.FormBorderStyle = FormBorderStyle.None;
+            content.Dock = DockStyle.Fill;
+            var frame = new GroupBox { Text = content.Text };
+            frame.Controls.Add(content);
+            Controls.Add(frame);
+            contents.Add(content);
+            content.Show();
+            Arrange();
+        }
+
+        internal void Remove(DockContent content)
+        {
+            if (!contents.Remove(content)) return;
+            var frame = content.Parent;
+            frame.Controls.Remove(content);
+            Controls.Remove(frame);
+            frame.Dispose();
+            Arrange();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            Arrange();
+        }
+
+        void Arrange()
+        {
+            int n = contents.Count;
+            if (n == 0) return;
+            int cols = (int)Math.Ceiling(Math.Sqrt(n));
+            int rows = (n + cols - 1) / cols;
+            int w = ClientSize.Width / cols, h = ClientSize.Height / rows;
+            for (int i = 0; i < n; i++)
+                contents[i].Parent.SetBounds(i % cols * w, i / cols * h, w, h);
+        }
+    }
+}

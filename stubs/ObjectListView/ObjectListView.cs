@@ -1,0 +1,134 @@
+// Stand-in for the ObjectListView library (BrightIdeasSoftware): only the members this program
+// calls. A ListView in details view whose rows are model objects; each OLVColumn shows the
+// property or field of the row object that its AspectName names.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace BrightIdeasSoftware
+{
+    public class OLVColumn : ColumnHeader
+    {
+        public string AspectName { get; set; }
+        public Rectangle? CellPadding { get; set; }
+
+        public object GetValue(object row)
+        {
+            if (row == null || string.IsNullOrEmpty(AspectName)) return null;
+            var t = row.GetType();
+            var p = t.GetProperty(AspectName);
+            if (p != null) return p.GetValue(row, null);
+            return t.GetField(AspectName)?.GetValue(row);
+        }
+    }
+
+    public class OLVListItem : ListViewItem
+    {
+        public object RowObject { get; private set; }
+
+        public OLVListItem(object row)
+        {
+            RowObject = row;
+        }
+    }
+
+    public class ObjectListView : ListView, ISupportInitialize
+    {
+        public List<OLVColumn> AllColumns { get; } = new List<OLVColumn>();
+        public event EventHandler SelectionChanged;
+        bool selectionPending;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        public void SetObjects(IEnumerable objects)
+        {
+            BeginUpdate();
+            Items.Clear();
+            foreach (var o in objects)
+            {
+                var item = new OLVListItem(o);
+                Items.Add(item);
+                Fill(item);
+            }
+            EndUpdate();
+        }
+
+        public void ClearObjects()
+        {
+            Items.Clear();
+        }
+
+        void Fill(OLVListItem item)
+        {
+            var texts = Columns.Cast<ColumnHeader>().Select(c => Convert.ToString((c as OLVColumn)?.GetValue(item.RowObject))).ToList();
+            item.Text = texts.Count > 0 ? texts[0] : "";
+            while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
+            for (int i = 1; i < texts.Count; i++) item.SubItems.Add(texts[i]);
+        }
+
+        OLVListItem ItemOf(object row)
+        {
+            return Items.Cast<OLVListItem>().FirstOrDefault(x => x.RowObject == row);
+        }
+
+        public void RefreshObject(object row)
+        {
+            var item = ItemOf(row);
+            if (item != null) Fill(item);
+        }
+
+        public void EnsureModelVisible(object row)
+        {
+            ItemOf(row)?.EnsureVisible();
+        }
+
+        public OLVListItem GetNthItemInDisplayOrder(int n)
+        {
+            return n >= 0 && n < Items.Count ? (OLVListItem)Items[n] : null;
+        }
+
+        public object SelectedObject
+        {
+            get { return SelectedItems.Count == 1 ? ((OLVListItem)SelectedItems[0]).RowObject : null; }
+            set
+            {
+                var item = ItemOf(value);
+                foreach (ListViewItem x in SelectedItems.Cast<ListViewItem>().ToList())
+                    if (x != item) x.Selected = false;
+                if (item != null)
+                {
+                    item.Selected = true;
+                    item.Focused = true;
+                }
+            }
+        }
+
+        public IList SelectedObjects
+        {
+            get { return SelectedItems.Cast<OLVListItem>().Select(x => x.RowObject).ToList(); }
+        }
+
+        // Like the library, one SelectionChanged follows a burst of index changes.
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (!IsHandleCreated)
+            {
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
+                return;
+            }
+            if (selectionPending) return;
+            selectionPending = true;
+            BeginInvoke((Action)(() =>
+            {
+                selectionPending = false;
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
+            }));
+        }
+    }
+}
