@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Creator.view;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The program as Program.Main builds it: one main window with its model on a fresh copy of the
+/// template user database, shared by all tests. Run under a display (xvfb-run).
+/// </summary>
+public static class App
+{
+    static MainForm form;
+
+    public static MainForm Form
+    {
+        get
+        {
+            if (form != null) return form;
+            // Const.PathSqlite keeps an existing database, so each run starts from the template.
+            var db = Path.Combine(Application.CommonAppDataPath, "english.creator.db3");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "english.creator.db3"), db, true);
+            form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+
+    public static Creator.model.Model Model { get { return MainForm.model; } }
+    public static CenterEvents Events { get { var f = Form; return MainForm.events; } }
+
+    /// <summary>A new lesson in a new folder, opened as Создать занятие opens it.</summary>
+    public static Lib.study.Study NewLesson(string name = "lesson")
+    {
+        var f = Form;
+        Model.CloseStudy();
+        var dir = Path.Combine(Path.GetTempPath(), "creator-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        Model.OpenStudy(Lib.study.Create.CreateStudy(dir, name));
+        return Model.study;
+    }
+
+    /// <summary>Opens the panel of a Вид.Панели item (by its Tag) as the shell does.</summary>
+    public static T Open<T>() where T : DockContentBase
+    {
+        var pnl = (T)Events.ContainForm(typeof(T));
+        if (pnl != null) return pnl;
+        Form.miView_Click(new ToolStripMenuItem { Tag = typeof(T).Name });
+        Application.DoEvents();
+        return (T)Events.ContainForm(typeof(T));
+    }
+
+    public static void Pump()
+    {
+        for (int i = 0; i < 5; i++) Application.DoEvents();
+    }
+}
