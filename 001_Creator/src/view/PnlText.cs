@@ -85,7 +85,7 @@ namespace Creator.view {
         /// </summary>
         private void tbEng_Leave(object sender, EventArgs e) {
             if (rec != null)
-                rec.text.SetEng(tbEng.Text);
+                rec.text.SetEng(tbEng.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
         }
 
         private void tbRus_TextChanged(object sender, EventArgs e) {
@@ -103,7 +103,7 @@ namespace Creator.view {
 
         private void tbRus_Leave(object sender, EventArgs e) {
             if (rec != null) {
-                rec.text.SetRus(tbRus.Text);
+                rec.text.SetRus(tbRus.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
             }
         }
 
