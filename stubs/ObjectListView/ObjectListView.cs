@@ -42,6 +42,13 @@ namespace BrightIdeasSoftware
         public event EventHandler SelectionChanged;
         bool selectionPending;
 
+        // A click takes the keyboard focus, also when the list sits in a panel that isn't the active one.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
 
