@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Creator.view;
 using Xunit;
@@ -56,5 +57,18 @@ public static class App
     public static void Pump()
     {
         for (int i = 0; i < 5; i++) Application.DoEvents();
+    }
+
+    /// <summary>Calls a form's event handler as its control does (sender null, empty args by default).</summary>
+    public static object Call(object o, string method, params object[] args)
+    {
+        var m = o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        return m.Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+    }
+
+    /// <summary>A control of a form, by its field name in the Designer file.</summary>
+    public static T Get<T>(object o, string field)
+    {
+        return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     }
 }

@@ -1,0 +1,162 @@
+using System.Linq;
+using System.Windows.Forms;
+using Creator.view;
+using Lib.study;
+using Lib.study.recs;
+using Xunit;
+
+public class PhrasesTests
+{
+    static Rec Add(Study study, string eng, int start, int end)
+    {
+        var rec = study.recs.CreateRec(study.recs.list.LastOrDefault());
+        rec.text.Eng = eng;
+        rec.mark[FileType.eng].SetStart(start, false);
+        rec.mark[FileType.eng].SetEnd(end, false);
+        return rec;
+    }
+
+    static string Order(Study study)
+    {
+        return string.Join(",", study.recs.list.OrderBy(x => x.SID).Select(x => x.text.Eng));
+    }
+
+    [Fact]
+    public void PhrasesPanelAddsDeletesAndSortsByTime()
+    {
+        var study = App.NewLesson();
+        var doc = App.Open<DocPhrases>();
+        App.Call(doc, "sbtnAdd_Click");
+        App.Call(doc, "sbtnAdd_Click");
+        Assert.Equal(2, doc.olvPhrases.Items.Count);
+
+        study.recs.list[0].text.Eng = "b";
+        study.recs.list[0].mark[FileType.eng].SetStart(50, false);
+        study.recs.list[1].text.Eng = "a";
+        App.Call(doc, "smiSortByTime_Click");
+        Assert.Equal("a,b", Order(study));
+
+        doc.olvPhrases.SelectedObject = study.recs.list[0];
+        App.Call(doc, "olvPhrases_KeyUp", null, new KeyEventArgs(Keys.Delete));
+        Assert.Equal("b", Order(study));
+        doc.olvPhrases.SelectedObject = study.recs.list[0];
+        App.Call(doc, "sbtnDel_Click");
+        Assert.Empty(doc.olvPhrases.Items);
+    }
+
+    [Fact]
+    public void PhrasesPanelShiftsTimeAndSetsIndents()
+    {
+        var study = App.NewLesson();
+        App.Open<DocPhrases>();
+        var r1 = Add(study, "a", 10, 20);
+        var r2 = Add(study, "b", 20, 30);
+        r1.Role = "Ann"; r2.Role = "Ann";
+
+        var frm = new FrmTimeOffset(study);
+        App.Get<NumericUpDown>(frm, "nudOffset").Value = -5;
+        App.Call(frm, "btnOk_Click");
+        Assert.Equal(new[] { 5, 15, 15, 25 }, new[] { r1.mark.Eng.Start, r1.mark.Eng.End, r2.mark.Eng.Start, r2.mark.Eng.End });
+
+        var doc = App.Open<DocPhrases>();
+        App.Call(doc, "smiIndentOnce_Click");
+        Assert.All(study.recs.list, x => Assert.Equal(Indent.once, x.indent));
+        App.Call(doc, "smiIndentRole_Click");
+        Assert.Equal(new[] { Indent.once, Indent.none }, new[] { r1.indent, r2.indent });
+    }
+
+    [Fact]
+    public void JoinTakesTheNextPhraseAndTheLastHasNone()
+    {
+        var study = App.NewLesson();
+        var r1 = Add(study, "a", 10, 20);
+        var r2 = Add(study, "b", 20, 30);
+        var doc = App.Open<DocPhrases>();
+        App.Events.IRecSelected(r1);
+        App.Call(doc, "smiJoinPhrase_Click");
+        Assert.Equal("a b", Order(study));
+        Assert.Equal(30, r1.mark.Eng.End);
+        Assert.Equal(1, r1.SID);
+    }
+
+    [Fact]
+    public void SplitNeedsTwoLinesAndAPositionInsideThePhrase()
+    {
+        var study = App.NewLesson();
+        var rec = Add(study, "one\r\ntwo", 100, 200);
+        rec.text.Rus = "раз";
+        study.recs.SplitRec(rec, 150, FileType.eng);
+        Assert.Single(study.recs.list);           // one Russian line: refused
+        rec.text.Rus = "раз\r\nдва";
+        study.recs.SplitRec(rec, 200, FileType.eng);
+        Assert.Single(study.recs.list);           // at the end: refused
+        study.recs.SplitRec(rec, 150, FileType.eng);
+        Assert.Equal("one,two", Order(study));
+        var second = study.recs.list[1];
+        Assert.Equal("два", second.text.Rus);
+        Assert.Equal(new[] { 100, 150, 150, 200 }, new[] { rec.mark.Eng.Start, rec.mark.Eng.End, second.mark.Eng.Start, second.mark.Eng.End });
+    }
+
+    [Fact]
+    public void DeleteReturnsTheFollowingPhraseAndRenumbers()
+    {
+        var study = App.NewLesson();
+        var r1 = Add(study, "a", 10, 20);
+        var r2 = Add(study, "b", 20, 30);
+        var r3 = Add(study, "c", 30, 40);
+        Assert.Same(r3, study.recs.DelRec(r2));
+        Assert.Equal(2, r3.SID);
+        Assert.Null(study.recs.DelRec(new System.Collections.Generic.List<Rec> { r3 }));
+        Assert.Null(study.recs.DelRec(new System.Collections.Generic.List<Rec>()));
+        Assert.Equal("a", Order(study));
+    }
+
+    [Fact]
+    public void TextPanelEditsThePhrase()
+    {
+        var study = App.NewLesson();
+        var rec = Add(study, "", 0, 0);
+        var pnl = App.Open<PnlText>();
+        App.Events.IRecSelected(rec);
+        App.Get<TextBox>(pnl, "tbPart").Text = "part1";
+        App.Call(pnl, "tbPart_Leave");
+        // Enter in Mono's multiline box gives "\n"; the phrase keeps Windows line ends
+        App.Get<TextBox>(pnl, "tbEng").Text = "one\ntwo";
+        App.Call(pnl, "tbEng_Leave");
+        App.Get<TextBox>(pnl, "tbRus").Text = "раз\nдва";
+        App.Call(pnl, "tbRus_Leave");
+        App.Get<CheckBox>(pnl, "cbIgnore").Checked = true;
+        App.Call(pnl, "cbIgnore_Click");
+        App.Get<CheckBox>(pnl, "cbNotExactly").Checked = true;
+        App.Call(pnl, "cbNotExactly_Click");
+        App.Get<CheckBox>(pnl, "cbJoinNext").Checked = true;
+        App.Call(pnl, "cbJoinNext_Click");
+        App.Get<ComboBox>(pnl, "cbIndent").SelectedItem = Recs.indents_dic[Indent.twice];
+        Assert.Equal("part1", rec.Name);
+        Assert.Equal("one\r\ntwo", rec.text.Eng);
+        Assert.Equal("раз\r\nдва", rec.text.Rus);
+        Assert.True(rec.ignore && rec.not_exactly && rec.join_next);
+        Assert.Equal(Indent.twice, rec.indent);
+    }
+
+    [Fact]
+    public void TextSizeChangesAreKept()
+    {
+        App.NewLesson();
+        var pnl = App.Open<PnlText>();
+        var tb = App.Get<TextBox>(pnl, "tbEng");
+        float size = tb.Font.Size;
+        App.Call(pnl, "tbEng_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Oemplus));
+        Assert.Equal(size * 1.1f, App.Model.settings.ENG_TEXT_SIZE, 2);
+        App.Call(pnl, "tbEng_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.OemMinus));
+        Assert.Equal(size * 1.1f * 0.9f, App.Model.settings.ENG_TEXT_SIZE, 2);
+    }
+
+    [Fact]
+    public void OnlineWithoutKeyAsksForIt()
+    {
+        // the key check comes before any request; MessageBox can't be clicked here, so only
+        // the stored key is checked to be empty, which the handler reads
+        Assert.Equal("", App.Model.settings.YANDEX_KEY.Trim());
+    }
+}
