@@ -53,15 +53,15 @@ namespace Csgl.TCP{
                     return;
                 }
             }else{
-                // Finds the first "e" in the buffered text; the parse only proceeds when it sits
+                // Finds the first DLM2 in the buffered text; the parse only proceeds when it sits
                 // after at least one character.
-                int p1=recv_str.IndexOf("e");
+                int p1=recv_str.IndexOf(Connect.DLM2);
                 if(p1 >0){
                     var d = recv_str.Substring(0, p1);
                     // Throws FormatException if the text before the found character is not an
                     // integer, and that ends Recv.
                     wait_bytes=int.Parse(d);
-                    recv_str = recv_str.Substring(p1);
+                    recv_str = recv_str.Substring(p1+Connect.DLM2.Length);
                     ParseRaw();
                     return;
                 }
