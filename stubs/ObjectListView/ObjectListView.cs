@@ -24,6 +24,14 @@ namespace BrightIdeasSoftware
             if (p != null) return p.GetValue(row, null);
             return t.GetField(AspectName)?.GetValue(row);
         }
+
+        public void PutValue(object row, object value)
+        {
+            var t = row.GetType();
+            var p = t.GetProperty(AspectName);
+            if (p != null) p.SetValue(row, value, null);
+            else t.GetField(AspectName)?.SetValue(row, value);
+        }
     }
 
     public class OLVListItem : ListViewItem
@@ -38,9 +46,15 @@ namespace BrightIdeasSoftware
 
     public class ObjectListView : ListView, ISupportInitialize
     {
+        public enum CellEditActivateMode { None, DoubleClick }
+
         public List<OLVColumn> AllColumns { get; } = new List<OLVColumn>();
         public event EventHandler SelectionChanged;
+        public CellEditActivateMode CellEditActivation { get; set; }
         bool selectionPending;
+        TextBox editor;
+        OLVListItem editItem;
+        int editColumn;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -129,6 +143,54 @@ namespace BrightIdeasSoftware
                 selectionPending = false;
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
             }));
+        }
+
+        // Cell editing: a double click on a cell opens a TextBox over it; Enter or leaving it writes
+        // the text into the row object's AspectName member, Escape drops it.
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            var item = (OLVListItem)GetItemAt(e.X, e.Y);
+            if (CellEditActivation == CellEditActivateMode.None || item == null) return;
+            int i = 0, x = item.Bounds.Left + Columns[0].Width;
+            while (i < Columns.Count - 1 && e.X >= x) x += Columns[++i].Width;
+            StartCellEdit(item, i);
+        }
+
+        public void StartCellEdit(OLVListItem item, int column)
+        {
+            FinishCellEdit(true);
+            var r = item.Bounds;
+            int x = r.Left;
+            for (int i = 0; i < column; i++) x += Columns[i].Width;
+            var box = new TextBox { Bounds = new Rectangle(x, r.Top, Columns[column].Width, r.Height), Text = item.SubItems[column].Text };
+            box.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
+                {
+                    e.SuppressKeyPress = true;
+                    FinishCellEdit(e.KeyCode == Keys.Enter);
+                }
+            };
+            box.Leave += (s, e) => { if (editor == box) FinishCellEdit(true); };
+            editor = box;
+            editItem = item;
+            editColumn = column;
+            Controls.Add(box);
+            box.Focus();
+            box.SelectAll();
+        }
+
+        void FinishCellEdit(bool save)
+        {
+            var box = editor;
+            if (box == null) return;
+            editor = null;
+            Controls.Remove(box);
+            if (save) ((OLVColumn)Columns[editColumn]).PutValue(editItem.RowObject, box.Text);
+            box.Dispose();
+            RefreshObject(editItem.RowObject);
+            Focus();
         }
     }
 }
