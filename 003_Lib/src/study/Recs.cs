@@ -125,9 +125,8 @@ namespace Lib.study
       // koef 0.25.
       float koef = (float)(track_val - rec.mark[type].Start) / (rec.mark[type].End - rec.mark[type].Start);
       study.files.dic_sound_keys.ForEach(x => {
-        // The other tracks reuse koef with the chosen track's length, not their own; with the
-        // numbers above, every track ends 500 after its own start.
-        rec    .mark[x].End   = (int)(rec.mark[x].Start + koef * (rec.mark[type].End - rec.mark[type].Start));
+        // Every track is cut at the same share of its own span.
+        rec    .mark[x].End   = (int)(rec.mark[x].Start + koef * (rec.mark[x].End - rec.mark[x].Start));
         new_rec.mark[x].Start = rec.mark[x].End;
       });
       SetOrder(false);
