@@ -16,7 +16,7 @@ namespace Lib.media
         {
             // msec is in tenths of a second despite its name, so 25 fires after 2500 ms. The
             // ten-minute period rarely matters because the callback disposes the timer.
-            timer = new System.Threading.Timer(methodThatExecutesEveryTenMinutes, null, TimeSpan.FromMilliseconds(msec * 100), TimeSpan.FromMinutes(10));
+            timer = new System.Threading.Timer(methodThatExecutesEveryTenMinutes, null, TimeSpan.FromMilliseconds(msec * 100 / wmp.settings.rate), TimeSpan.FromMinutes(10));
         }
 
         void closeTimer()
@@ -102,7 +102,7 @@ namespace Lib.media
         public bool SetSpeed(float koef)
         {
             if (wmp == null) return true;
-            wmp.settings.rate = koef;
+            wmp.settings.rate = 1 / koef;
             return true;
         }
 
