@@ -138,13 +138,13 @@ namespace Creator.view {
       // Only tracks that have sound keys are enabled. If none is checked, the first enabled one is
       // checked.
       study.files.dic_sound_keys.ForEach(x => dic[x].Enabled = true);
-      if (UcEnabled.Count > 0 && !UcEnabled.Any(x => x.UIChecked)) {
-        UcEnabled.First().UIChecked = true;
-      }
       // If the selected track lost its file, the selection is dropped.
       if (sel.HasValue && !dic[sel.Value].Enabled) {
         dic[sel.Value].UIChecked = false;
         sel = null;
+      }
+      if (UcEnabled.Count > 0 && !UcEnabled.Any(x => x.UIChecked)) {
+        UcEnabled.First().UIChecked = true;
       }
     }
     #endregion progress
