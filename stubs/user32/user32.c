@@ -79,6 +79,9 @@ static void *event_loop(void *arg)
     while (XPending(dpy)) {
       XNextEvent(dpy, &ev);
       if (ev.type != KeyPress) continue;
+      /* the grab froze the keyboard: end it, so the keys' releases (the modifiers' too) reach
+         the focused window as they do on Windows, and its modifier state stays right */
+      XUngrabKeyboard(dpy, ev.xkey.time);
       for (i = 0; i < nkeys; i++) {
         if (keys[i].code != ev.xkey.keycode
             || (ev.xkey.state & (ShiftMask | ControlMask | Mod1Mask | Mod4Mask)) != keys[i].mods)
@@ -132,7 +135,7 @@ int RegisterHotKey(void *hwnd, int id, unsigned mods, int vk)
     XLockDisplay(dpy);
     grab_error = 0;
     for (i = 0; i < 4; i++)
-      XGrabKey(dpy, code, xm | lockvar[i], DefaultRootWindow(dpy), False, GrabModeAsync, GrabModeAsync);
+      XGrabKey(dpy, code, xm | lockvar[i], DefaultRootWindow(dpy), False, GrabModeAsync, GrabModeSync);
     XSync(dpy, False);
     if (grab_error) { ungrab(code, xm); XSync(dpy, False); }
     else {
