@@ -182,8 +182,8 @@ namespace Creator.view {
 
             switch (id) {
                 case 34:
-                    // This copies the box's current state into rec and does not toggle it. The rec
-                    // null check above guards it.
+                    // Toggles the box as a click would, then stores it in rec.
+                    cbJoinNext.Checked = !cbJoinNext.Checked;
                     cbJoinNext_Click(null, null);
                     break;
             }
