@@ -3,6 +3,7 @@
 // in a grid, each in a frame titled with the panel's text; there is no dragging or floating.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace WeifenLuo.WinFormsUI.Docking
@@ -23,6 +24,13 @@ namespace WeifenLuo.WinFormsUI.Docking
         {
             DockPanel = panel;
             panel.Add(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            DockPanel?.Remove(this);
+            DockPanel = null;
+            base.Dispose(disposing);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
@@ -49,6 +57,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             frame.Controls.Add(content);
             Controls.Add(frame);
             contents.Add(content);
+            Watch(content, content);
             content.Show();
             Arrange();
         }
@@ -57,10 +66,26 @@ namespace WeifenLuo.WinFormsUI.Docking
         {
             if (!contents.Remove(content)) return;
             var frame = content.Parent;
-            frame.Controls.Remove(content);
-            Controls.Remove(frame);
-            frame.Dispose();
+            if (frame != null)
+            {
+                frame.Controls.Remove(content);
+                Controls.Remove(frame);
+                frame.Dispose();
+            }
             Arrange();
+        }
+
+        // Mono raises no Leave for the active control of a panel when the focus moves into another
+        // panel; it is raised here, as Windows does, so a text box stores what was typed.
+        void Watch(Control control, DockContent content)
+        {
+            control.GotFocus += (s, e) => contents.FindAll(x => x != content && x.ActiveControl != null).ForEach(x =>
+            {
+                var left = x.ActiveControl;
+                x.ActiveControl = null;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(left, new object[] { EventArgs.Empty });
+            });
+            foreach (Control child in control.Controls) Watch(child, content);
         }
 
         protected override void OnResize(EventArgs e)

@@ -94,7 +94,13 @@ public class AbcTests
     static void StopStandIn(bool started)
     {
         Environment.SetEnvironmentVariable("https_proxy", httpsProxy);
-        if (started) Process.Start("kill", File.ReadAllText(Path.Combine(Root, "stubs/server/server.pid")).Trim()).WaitForExit();
+        if (!started) return;
+        Process.Start("kill", File.ReadAllText(Path.Combine(Root, "stubs/server/server.pid")).Trim()).WaitForExit();
+        // gone before the next test looks for it
+        for (int i = 0; i < 50; i++)
+        {
+            try { new TcpClient("127.0.0.1", 8765).Close(); System.Threading.Thread.Sleep(100); } catch (SocketException) { return; }
+        }
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Creator.view;
@@ -38,6 +39,9 @@ public static class App
     {
         var f = Form;
         Model.CloseStudy();
+        // each test starts with no panel open
+        foreach (var pnl in Events.list.OfType<CsApp.view.DockBase>().ToList()) pnl.Dispose();
+        Pump();
         var dir = Path.Combine(Path.GetTempPath(), "creator-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         Model.OpenStudy(Lib.study.Create.CreateStudy(dir, name));
@@ -70,5 +74,24 @@ public static class App
     public static T Get<T>(object o, string field)
     {
         return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    /// <summary>Runs act and answers the first modal box it shows; true when one was shown.</summary>
+    public static bool Answer(DialogResult answer, Action act)
+    {
+        bool shown = false;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+            if (box == null) return;
+            shown = true;
+            timer.Stop();
+            box.DialogResult = answer;
+        };
+        timer.Start();
+        act();
+        timer.Stop();
+        return shown;
     }
 }

@@ -171,7 +171,7 @@ public class HotKeyTests
 
         // kept at exit: Model.Close saves the context
         App.Model.userDb.SaveChanges();
-        Assert.Equal(1L, App.Model.userDb.Database.SqlQuery<long>("select checked from hotkey where id=" + id).Single());
+        Assert.Equal(1L, App.Model.userDb.Database.SqlQuery<long>("select checked from hotkey where id=@p0", id).Single());
         // read again at start
         Assert.True(new CsApp.model.HotKeys(App.Model).GetChecked(id));
 

@@ -116,6 +116,7 @@ public class LessonTests
         var frm = new FrmSettings(App.Model);
         App.Get<TextBox>(frm, "tbYandexKey").Text = "key-1";
         App.Call(frm, "btnClose_Click");
+        App.Call(frm, "FrmSettings_FormClosed", null, null);
         Assert.Equal("key-1", App.Model.settings.YANDEX_KEY);
         App.Model.settings.YANDEX_KEY = "";
     }

@@ -16,6 +16,14 @@ public class PhrasesTests
         return rec;
     }
 
+    /// <summary>A lesson with an English track in its file list (nothing is played).</summary>
+    static Study WithEng()
+    {
+        var study = App.NewLesson();
+        study.files.dic[FileType.eng] = new Lib.study.files.FileLink(study.files, FileType.eng);
+        return study;
+    }
+
     static string Order(Study study)
     {
         return string.Join(",", study.recs.list.OrderBy(x => x.SID).Select(x => x.text.Eng));
@@ -47,7 +55,7 @@ public class PhrasesTests
     [Fact]
     public void PhrasesPanelShiftsTimeAndSetsIndents()
     {
-        var study = App.NewLesson();
+        var study = WithEng();
         App.Open<DocPhrases>();
         var r1 = Add(study, "a", 10, 20);
         var r2 = Add(study, "b", 20, 30);
@@ -75,6 +83,7 @@ public class PhrasesTests
         App.Events.IRecSelected(r1);
         App.Call(doc, "smiJoinPhrase_Click");
         Assert.Equal("a b", Order(study));
+        Assert.True(App.Answer(DialogResult.OK, () => App.Call(doc, "smiJoinPhrase_Click")));
         Assert.Equal(30, r1.mark.Eng.End);
         Assert.Equal(1, r1.SID);
     }
@@ -82,13 +91,13 @@ public class PhrasesTests
     [Fact]
     public void SplitNeedsTwoLinesAndAPositionInsideThePhrase()
     {
-        var study = App.NewLesson();
+        var study = WithEng();
         var rec = Add(study, "one\r\ntwo", 100, 200);
         rec.text.Rus = "раз";
-        study.recs.SplitRec(rec, 150, FileType.eng);
+        Assert.True(App.Answer(DialogResult.OK, () => study.recs.SplitRec(rec, 150, FileType.eng)));
         Assert.Single(study.recs.list);           // one Russian line: refused
         rec.text.Rus = "раз\r\nдва";
-        study.recs.SplitRec(rec, 200, FileType.eng);
+        Assert.True(App.Answer(DialogResult.OK, () => study.recs.SplitRec(rec, 200, FileType.eng)));
         Assert.Single(study.recs.list);           // at the end: refused
         study.recs.SplitRec(rec, 150, FileType.eng);
         Assert.Equal("one,two", Order(study));
@@ -150,13 +159,5 @@ public class PhrasesTests
         Assert.Equal(size * 1.1f, App.Model.settings.ENG_TEXT_SIZE, 2);
         App.Call(pnl, "tbEng_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.OemMinus));
         Assert.Equal(size * 1.1f * 0.9f, App.Model.settings.ENG_TEXT_SIZE, 2);
-    }
-
-    [Fact]
-    public void OnlineWithoutKeyAsksForIt()
-    {
-        // the key check comes before any request; MessageBox can't be clicked here, so only
-        // the stored key is checked to be empty, which the handler reads
-        Assert.Equal("", App.Model.settings.YANDEX_KEY.Trim());
     }
 }

@@ -57,6 +57,17 @@ namespace Creator.view
             FillPhrases();
         }
 
+        //изменены роли: во фразах новые имена ролей
+        public override void IRolesListChanged()
+        {
+            FillPhrases();
+        }
+
+        public override void IRoleChanged(Lib.study.roles.Role role)
+        {
+            FillPhrases();
+        }
+
         //изменена запись
         public override void IRecChanged(Rec rec)
         {

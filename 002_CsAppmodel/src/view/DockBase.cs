@@ -19,6 +19,8 @@ namespace CsApp.view
     public DockBase()
     {
       hub?.Add(this);
+      // a panel closed before its window was made is only disposed
+      Disposed += (s, e) => hub?.Remove(this);
     }
     protected override void OnFormClosed(FormClosedEventArgs e)
     {
