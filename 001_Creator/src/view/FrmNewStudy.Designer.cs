@@ -58,7 +58,7 @@ namespace Creator.view
             // btnDir
             // 
             this.btnDir.Location = new System.Drawing.Point(376, 10);
-            this.btnDir.Size = new System.Drawing.Size(75, 23);
+            this.btnDir.Size = new System.Drawing.Size(32, 23);
             this.btnDir.Text = "...";
             this.btnDir.UseVisualStyleBackColor = true;
             this.btnDir.Click += new System.EventHandler(this.btnDir_Click);
