@@ -129,6 +129,8 @@ public class AbcTests
         var started = StandIn();
         try
         {
+            // the test may run on another thread than the window's: the answer then comes on a pool thread
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             typeof(PnlText).GetMethod("btnOnline_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pnl, new object[] { null, null });
             for (int i = 0; i < 100 && study.recs.list[0].text.Rus == "Мне"; i++) { App.Pump(); System.Threading.Thread.Sleep(50); }
         }

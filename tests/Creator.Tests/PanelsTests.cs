@@ -17,25 +17,6 @@ public class PanelsTests
         App.Pump();
     }
 
-    /// <summary>Runs act and answers the first modal box it shows; true when one was shown.</summary>
-    static bool Answer(DialogResult answer, Action act)
-    {
-        bool shown = false;
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
-        {
-            var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-            if (box == null) return;
-            shown = true;
-            timer.Stop();
-            box.DialogResult = answer;
-        };
-        timer.Start();
-        act();
-        timer.Stop();
-        return shown;
-    }
-
     /// <summary>Double-click editing of a cell: the editor's text is written when it is left.</summary>
     static void EditCell(ObjectListView olv, int row, int column, string text)
     {
@@ -69,7 +50,7 @@ public class PanelsTests
         study.files.AddFileManual(logo, FileType.logo);
         Assert.Contains(pnl.olvFiles.Items.Cast<OLVListItem>(), x => ((FileLink)x.RowObject).type == FileType.logo);
 
-        Assert.True(Answer(DialogResult.OK, () => study.files.AddFileManual(logo, FileType.logo)));
+        Assert.True(App.Answer(DialogResult.OK, () => study.files.AddFileManual(logo, FileType.logo)));
 
         pnl.olvFiles.SelectedObject = study.files.dic[FileType.logo];
         App.Pump();
@@ -98,7 +79,7 @@ public class PanelsTests
         Click(pnl, "sbtnAdd");
         Click(pnl, "sbtnAdd");
         EditCell(pnl.olvRoles, 0, 0, "Alice");
-        Assert.True(Answer(DialogResult.OK, () => EditCell(pnl.olvRoles, 1, 0, "Alice")));
+        Assert.True(App.Answer(DialogResult.OK, () => EditCell(pnl.olvRoles, 1, 0, "Alice")));
         Assert.Equal(new[] { "Alice", "_name2" }, pnl.olvRoles.Items.Cast<ListViewItem>().Select(x => x.Text));
 
         var rec = study.recs.CreateRec(null);
@@ -109,9 +90,9 @@ public class PanelsTests
 
         pnl.olvRoles.SelectedObject = study.roles.list[0];
         App.Pump();
-        Assert.True(Answer(DialogResult.Cancel, () => Click(pnl, "sbtnDel")));
+        Assert.True(App.Answer(DialogResult.Cancel, () => Click(pnl, "sbtnDel")));
         Assert.Equal(2, study.roles.list.Count);
-        Assert.True(Answer(DialogResult.OK, () => Click(pnl, "sbtnDel")));
+        Assert.True(App.Answer(DialogResult.OK, () => Click(pnl, "sbtnDel")));
         Assert.Equal("", rec.Role);
         Assert.Equal(new[] { "_name2" }, pnl.olvRoles.Items.Cast<ListViewItem>().Select(x => x.Text));
     }
