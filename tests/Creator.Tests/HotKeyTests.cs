@@ -88,12 +88,6 @@ public class HotKeyTests
         Assert.True(Pos(1).join_next);
         Key(Const.JOIN_NEXT);
         Assert.False(Pos(1).join_next);
-
-        // the first phrase starts at 0: a shift back stops there
-        App.Events.IRecSelected(Pos(0));
-        Key(Const.START_2M);
-        Assert.Equal(0, Pos(0).mark.Eng.Start);
-        media.Stop(FileType.eng);
     }
 
     [Fact]

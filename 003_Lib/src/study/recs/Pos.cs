@@ -32,11 +32,11 @@ namespace Lib.study.recs
     }
 
     public void SetStartRel(int offset) {
-      SetStart(Math.Max(Start + offset, 0)); // a track has no time before 0
+      SetStart(Start + offset);
     }
 
     public void SetEndRel(int offset) {
-      SetEnd(Math.Max(End + offset, 0));
+      SetEnd(End + offset);
     }
     
     // это нужно для перерисовки ListView при изменении times
