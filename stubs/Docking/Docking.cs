@@ -26,18 +26,12 @@ namespace WeifenLuo.WinFormsUI.Docking
             panel.Add(this);
         }
 
+        // Closing a panel disposes it.
         protected override void Dispose(bool disposing)
         {
             DockPanel?.Remove(this);
             DockPanel = null;
             base.Dispose(disposing);
-        }
-
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            DockPanel?.Remove(this);
-            DockPanel = null;
-            base.OnFormClosed(e);
         }
     }
 

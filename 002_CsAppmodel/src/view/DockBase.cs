@@ -19,13 +19,8 @@ namespace CsApp.view
     public DockBase()
     {
       hub?.Add(this);
-      // a panel closed before its window was made is only disposed
+      // closing a panel disposes it
       Disposed += (s, e) => hub?.Remove(this);
-    }
-    protected override void OnFormClosed(FormClosedEventArgs e)
-    {
-      hub?.Remove(this);
-      base.OnFormClosed(e);
     }
     static void En(List<object> list, bool en)
     {
