@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Creator.view;
 using Xunit;
@@ -93,5 +94,19 @@ public static class App
         act();
         timer.Stop();
         return shown;
+    }
+
+    /// <summary>A RIFF/WAVE file of ms milliseconds of silence, 8 kHz 8-bit mono.</summary>
+    public static string Wav(int ms, string name = ".wav")
+    {
+        var path = Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + name);
+        int n = ms * 8;
+        using (var w = new BinaryWriter(File.Create(path)))
+        {
+            w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + n); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+            w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+            w.Write(Encoding.ASCII.GetBytes("data")); w.Write(n); w.Write(new byte[n]);
+        }
+        return path;
     }
 }

@@ -27,15 +27,7 @@ public class HotKeyTests
     static PnlTracker Lesson()
     {
         App.NewLesson("keys");
-        var eng = Path.Combine(study.full_dir, "english.mp3");
-        // a WAV is timed by its byte rate: 1000 bytes at 100 a second
-        using (var w = new BinaryWriter(File.Create(eng)))
-        {
-            w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(1036); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-            w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(100); w.Write(100); w.Write((short)1); w.Write((short)8);
-            w.Write(Encoding.ASCII.GetBytes("data")); w.Write(1000); w.Write(new byte[1000]);
-        }
-        study.files.AddFileManual(eng, FileType.eng);
+        study.files.AddFileManual(App.Wav(10000), FileType.eng);
         App.Open<DocPhrases>();
         App.Open<PnlText>();
         var tracker = App.Open<PnlTracker>();

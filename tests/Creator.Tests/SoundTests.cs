@@ -17,20 +17,6 @@ public class SoundTests
 {
     static string Tmp(string name) { return Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + name); }
 
-    /// <summary>A RIFF/WAVE file of ms milliseconds of silence, 8 kHz 8-bit mono.</summary>
-    static string Wav(int ms, string name = ".wav")
-    {
-        var path = Tmp(name);
-        int n = ms * 8;
-        using (var w = new BinaryWriter(File.Create(path)))
-        {
-            w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + n); w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-            w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-            w.Write(Encoding.ASCII.GetBytes("data")); w.Write(n); w.Write(new byte[n]);
-        }
-        return path;
-    }
-
     /// <summary>MPEG-1 Layer III frames, 32 kbps at 32 kHz mono: 144 bytes and 36 ms each, after an ID3v2 tag.</summary>
     static string Mp3(int frames, string name = ".mp3")
     {
@@ -43,15 +29,10 @@ public class SoundTests
         return path;
     }
 
-    static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-    }
-
     /// <summary>Clicks a link label of a panel as the user does.</summary>
     static void Click(object o, string link)
     {
-        var l = Field<LinkLabel>(o, link);
+        var l = App.Get<LinkLabel>(o, link);
         typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(l, new object[] { new LinkLabelLinkClickedEventArgs(l.Links[0]) });
     }
@@ -68,9 +49,9 @@ public class SoundTests
     static Study Lesson()
     {
         var study = App.NewLesson("sound");
-        Assert.True(study.files.AddFileManual(Wav(4000), FileType.eng));
+        Assert.True(study.files.AddFileManual(App.Wav(4000), FileType.eng));
         Assert.True(study.files.AddFileManual(Mp3(167), FileType.slow));
-        Assert.True(study.files.AddFileManual(Wav(5000), FileType.rus));
+        Assert.True(study.files.AddFileManual(App.Wav(5000), FileType.rus));
         return study;
     }
 
@@ -88,7 +69,7 @@ public class SoundTests
     public void StandInMeasuresWavAndMp3ByContentAndPlaysOnTheClock()
     {
         var wav = new Device(); var mp3 = new Device();
-        Assert.True(wav.Open(Wav(2500, ".mp3")));   // AddFileManual names every sound .mp3
+        Assert.True(wav.Open(App.Wav(2500, ".mp3")));   // AddFileManual names every sound .mp3
         Assert.True(mp3.Open(Mp3(100, ".wav")));
         Assert.Equal(25, wav.GetLength());
         Assert.Equal(36, mp3.GetLength());
@@ -133,16 +114,16 @@ public class SoundTests
         var pnl = App.Open<PnlTracker>();
         Phrase(study, 0, 5);
         var second = Phrase(study, 5, 30);
-        var uc = Field<ucPositions>(pnl, "ucSlow");
+        var uc = App.Get<ucPositions>(pnl, "ucSlow");
         uc.UIChecked = true;
         Assert.Equal(60, pnl.track.Maximum);
-        Field<ucPositions>(pnl, "ucEng").UIChecked = true;
+        App.Get<ucPositions>(pnl, "ucEng").UIChecked = true;
         Assert.Equal(FileType.eng, pnl.sel);
         Assert.Equal(40, pnl.track.Maximum);
-        Field<CheckBox>(pnl, "cbFollow").Checked = true;
+        App.Get<CheckBox>(pnl, "cbFollow").Checked = true;
         pnl.track.Value = 6;
         Click(pnl, "llPlay");
-        var status = Field<Label>(pnl, "lbStatus");
+        var status = App.Get<Label>(pnl, "lbStatus");
         Assert.True(Wait(() => status.Text == "PLAY"));
         Assert.True(Wait(() => pnl.track.Value >= 8));
         Assert.Same(second, doc.olvPhrases.SelectedObject);
@@ -161,7 +142,7 @@ public class SoundTests
         var pnl = App.Open<PnlTracker>();
         var rec = Phrase(study, 0, 0);
         App.Events.IRecSelected(rec);
-        var uc = Field<ucPositions>(pnl, "ucEng");
+        var uc = App.Get<ucPositions>(pnl, "ucEng");
         uc.UIChecked = true;
         pnl.track.Value = 20;
         Click(uc, "llCopyTimeToStart");
@@ -199,10 +180,10 @@ public class SoundTests
         rec.mark.Slow.Start = 15; rec.mark.Slow.End = 45;
         rec.mark.Rus.Start = 12; rec.mark.Rus.End = 32;
         doc.olvPhrases.SelectedObject = rec;
-        Field<ucPositions>(pnl, "ucEng").UIChecked = true;
+        App.Get<ucPositions>(pnl, "ucEng").UIChecked = true;
         pnl.track.Value = 15;
         App.Pump();
-        Field<ToolStripMenuItem>(doc, "smiSplitPhrase").PerformClick();
+        App.Get<ToolStripMenuItem>(doc, "smiSplitPhrase").PerformClick();
         Assert.Equal(2, study.recs.list.Count);
         var next = study.recs.list[1];
         Assert.Equal(new[] { "One.", "Two.", "Раз.", "Два." }, new[] { rec.text.Eng, next.text.Eng, rec.text.Rus, next.text.Rus });
@@ -221,8 +202,8 @@ public class SoundTests
             using (var frm = new FrmTimeCopy(study))
             {
                 frm.Show();
-                Field<ComboBox>(frm, "cbTrack").SelectedItem = type;
-                Field<Button>(frm, "btnOk").PerformClick();
+                App.Get<ComboBox>(frm, "cbTrack").SelectedItem = type;
+                App.Get<Button>(frm, "btnOk").PerformClick();
             }
         }
         Assert.Equal(new[] { 15, 30, 10, 20 }, new[] { rec.mark.Slow.Start, rec.mark.Slow.End, rec.mark.Rus.Start, rec.mark.Rus.End });
@@ -232,8 +213,8 @@ public class SoundTests
     public void VideoSeeksAndPlaysWithTheEnglishTrack()
     {
         var study = Lesson();
-        var wmp = Field<AxWindowsMediaPlayer>(App.Open<PnlVideo>(), "wmp");
-        Assert.True(study.files.AddFileManual(Wav(100), FileType.video));
+        var wmp = App.Get<AxWindowsMediaPlayer>(App.Open<PnlVideo>(), "wmp");
+        Assert.True(study.files.AddFileManual(App.Wav(100), FileType.video));
         Assert.EndsWith("video.mp4", wmp.URL);
         study.media.Seek(FileType.eng, 25);
         Assert.Equal(2.5, wmp.Ctlcontrols.currentPosition, 2);
@@ -260,11 +241,11 @@ public class SoundTests
     public void ReopenedLessonReopensItsTracks()
     {
         var other = App.NewLesson("english only");
-        Assert.True(other.files.AddFileManual(Wav(3000), FileType.eng));
+        Assert.True(other.files.AddFileManual(App.Wav(3000), FileType.eng));
         App.Model.SaveStudy();
         var study = Lesson();
         var pnl = App.Open<PnlTracker>();
-        Field<ucPositions>(pnl, "ucSlow").UIChecked = true;
+        App.Get<ucPositions>(pnl, "ucSlow").UIChecked = true;
         pnl.track.Value = 45;
         App.Model.SaveStudy();
         App.Model.CloseStudy();
@@ -276,7 +257,7 @@ public class SoundTests
         Assert.Equal(40, pnl.track.Maximum);
         Assert.Equal(30, pnl.track.Value);   // the slow track's 4.5 s on the English one
         // then the other lesson, with English only, after the slow track was chosen
-        Field<ucPositions>(pnl, "ucSlow").UIChecked = true;
+        App.Get<ucPositions>(pnl, "ucSlow").UIChecked = true;
         App.Model.CloseStudy();
         App.Model.OpenStudy(other.full_dir);
         Assert.Equal(FileType.eng, pnl.sel);
