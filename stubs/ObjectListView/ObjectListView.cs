@@ -69,7 +69,7 @@ namespace BrightIdeasSoftware
         public void SetObjects(IEnumerable objects)
         {
             BeginUpdate();
-            Items.Clear();
+            ClearItems();
             foreach (var o in objects)
             {
                 var item = new OLVListItem(o);
@@ -81,7 +81,15 @@ namespace BrightIdeasSoftware
 
         public void ClearObjects()
         {
+            ClearItems();
+        }
+
+        // Mono's ListView raises nothing when Items.Clear() drops a selected item; the library does.
+        void ClearItems()
+        {
+            bool selected = SelectedIndices.Count > 0;
             Items.Clear();
+            if (selected) OnSelectedIndexChanged(EventArgs.Empty);
         }
 
         void Fill(OLVListItem item)

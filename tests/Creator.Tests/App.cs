@@ -77,17 +77,17 @@ public static class App
         return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
     }
 
-    /// <summary>Runs act and answers the first modal box it shows; true when one was shown.</summary>
+    /// <summary>Runs act and answers the modal boxes it shows; true when one was shown.</summary>
     public static bool Answer(DialogResult answer, Action act)
     {
         bool shown = false;
         var timer = new Timer { Interval = 100 };
+        // answered on every tick while it is open: an answer given before its loop starts is dropped
         timer.Tick += (s, e) =>
         {
             var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
             if (box == null) return;
             shown = true;
-            timer.Stop();
             box.DialogResult = answer;
         };
         timer.Start();

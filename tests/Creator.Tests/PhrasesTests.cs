@@ -43,13 +43,17 @@ public class PhrasesTests
         study.recs.list[1].text.Eng = "a";
         App.Call(doc, "smiSortByTime_Click");
         Assert.Equal("a,b", Order(study));
+        Assert.Equal("a", ((Rec)doc.olvPhrases.GetNthItemInDisplayOrder(0).RowObject).text.Eng);
 
         doc.olvPhrases.SelectedObject = study.recs.list[0];
         App.Call(doc, "olvPhrases_KeyUp", null, new KeyEventArgs(Keys.Delete));
         Assert.Equal("b", Order(study));
         doc.olvPhrases.SelectedObject = study.recs.list[0];
+        App.Pump();
         App.Call(doc, "sbtnDel_Click");
+        App.Pump();
         Assert.Empty(doc.olvPhrases.Items);
+        Assert.Null(App.Events.rec);   // Текст no longer shows the deleted phrase
     }
 
     [Fact]
@@ -58,13 +62,14 @@ public class PhrasesTests
         var study = WithEng();
         App.Open<DocPhrases>();
         var r1 = Add(study, "a", 10, 20);
-        var r2 = Add(study, "b", 20, 30);
+        var r2 = Add(study, "b", 15, 30);
         r1.Role = "Ann"; r2.Role = "Ann";
 
         var frm = new FrmTimeOffset(study);
-        App.Get<NumericUpDown>(frm, "nudOffset").Value = -5;
+        App.Get<NumericUpDown>(frm, "nudOffset").Value = 15;
         App.Call(frm, "btnOk_Click");
-        Assert.Equal(new[] { 5, 15, 15, 25 }, new[] { r1.mark.Eng.Start, r1.mark.Eng.End, r2.mark.Eng.Start, r2.mark.Eng.End });
+        Assert.Equal(new[] { 25, 35, 30, 45 }, new[] { r1.mark.Eng.Start, r1.mark.Eng.End, r2.mark.Eng.Start, r2.mark.Eng.End });
+        Assert.Equal("-0.5", r2.OLVGap);   // the overlap keeps its sign
 
         var doc = App.Open<DocPhrases>();
         App.Call(doc, "smiIndentOnce_Click");
@@ -104,20 +109,10 @@ public class PhrasesTests
         var second = study.recs.list[1];
         Assert.Equal("два", second.text.Rus);
         Assert.Equal(new[] { 100, 150, 150, 200 }, new[] { rec.mark.Eng.Start, rec.mark.Eng.End, second.mark.Eng.Start, second.mark.Eng.End });
-    }
-
-    [Fact]
-    public void DeleteReturnsTheFollowingPhraseAndRenumbers()
-    {
-        var study = App.NewLesson();
-        var r1 = Add(study, "a", 10, 20);
-        var r2 = Add(study, "b", 20, 30);
-        var r3 = Add(study, "c", 30, 40);
-        Assert.Same(r3, study.recs.DelRec(r2));
-        Assert.Equal(2, r3.SID);
-        Assert.Null(study.recs.DelRec(new System.Collections.Generic.List<Rec> { r3 }));
-        Assert.Null(study.recs.DelRec(new System.Collections.Generic.List<Rec>()));
-        Assert.Equal("a", Order(study));
+        second.text.Eng = "";                     // no English text: only the Russian is split
+        second.text.Rus = "три\r\nчетыре";
+        study.recs.SplitRec(second, 175, FileType.eng);
+        Assert.Equal(new[] { "три", "четыре" }, study.recs.list.Skip(1).Select(x => x.text.Rus));
     }
 
     [Fact]

@@ -99,6 +99,13 @@ public class SoundTests
     public void AddedTracksRecordLengthAndSlowKoef()
     {
         var study = Lesson();
+        // a file that isn't sound is refused, and once its copy is gone a sound of that type is taken
+        study.files.DelFileManual(study.files.dic[FileType.rus]);
+        var bad = Tmp(".txt");
+        File.WriteAllText(bad, "not a sound");
+        Assert.True(App.Answer(DialogResult.OK, () => Assert.False(study.files.AddFileManual(bad, FileType.rus))));
+        File.Delete(Path.Combine(study.full_dir, Files.FILES[FileType.rus]));
+        Assert.False(App.Answer(DialogResult.OK, () => study.files.AddFileManual(App.Wav(5000), FileType.rus)));
         Assert.Equal(40, study.files.dic[FileType.eng].Length);
         Assert.Equal(60, study.files.dic[FileType.slow].Length);
         Assert.Equal(50, study.files.dic[FileType.rus].Length);

@@ -150,6 +150,7 @@ namespace Creator.view
         private void smiSortByTime_Click(object sender, EventArgs e)
         {
             study.recs.SetOrder(true);
+            events.IRecsOrderChanged();
         }
 
         private void smiOffset_Click(object sender, EventArgs e)

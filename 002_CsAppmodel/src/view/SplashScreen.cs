@@ -24,6 +24,7 @@ namespace CsApp.view
       frm.pbImage.Image = image;
       frm.progress.Maximum = n;
       frm.Show();
+      Application.DoEvents();
       frm.Refresh();
     }
     public static void Progress1(string text, bool step)

@@ -109,6 +109,7 @@ namespace Lib.study
             catch (Exception)
             {
                 dic.Remove(type);
+                study.media.CloseFile(type);
                 study.events.LogError(String.Format("Файл {0} кривой", fullname));
                 return false;
             }

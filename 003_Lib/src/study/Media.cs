@@ -198,7 +198,7 @@ namespace Lib.study
             var m_d = (int)Math.Floor((double)time / 10);
             var d = time - m_d * 10;
 
-            res = string.Format("{0}.{1}", m_d, d);
+            res += string.Format("{0}.{1}", m_d, d);
             return res;
         }
     }

@@ -92,7 +92,7 @@ namespace Lib.study
 
     /// <summary>
     /// Splits a record at track_val on track type. Each text must be either empty or exactly two
-    /// lines; an empty English text passes the check, yet Engs[0] below needs at least one line.
+    /// lines.
     /// </summary>
     public void SplitRec(Rec rec, int track_val, FileType type) {
       // проверку можно сделать не здесь
@@ -115,8 +115,10 @@ namespace Lib.study
       // CreateRec inserts the copy and re-sorts; since its start equals rec's end, it sorts after
       // rec.
       Rec new_rec = CreateRec(rec);
-      rec.text.Eng = this.Trim(Engs[0]);
-      new_rec.text.Eng = this.Trim(Engs[1]);
+      if (Engs.Length == 2) {
+        rec.text.Eng = this.Trim(Engs[0]);
+        new_rec.text.Eng = this.Trim(Engs[1]);
+      }
       if (Russs.Length == 2) {
         rec.text.Rus = this.Trim(Russs[0]);
         new_rec.text.Rus = this.Trim(Russs[1]);
@@ -139,8 +141,8 @@ namespace Lib.study
     /// </summary>
     public void TimeOffset(int offset, FileType type) {
       list.ForEach(x => {
-        x.mark[type].SetStartRel(offset);
         x.mark[type].SetEndRel(offset);
+        x.mark[type].SetStartRel(offset);
       });
     }
 
