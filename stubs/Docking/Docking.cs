@@ -39,8 +39,6 @@ namespace WeifenLuo.WinFormsUI.Docking
     {
         readonly List<DockContent> contents = new List<DockContent>();
 
-        public IEnumerable<DockContent> Contents => contents;
-
         internal void Add(DockContent content)
         {
             if (contents.Contains(content)) return;

@@ -57,12 +57,8 @@ class Handler(BaseHTTPRequestHandler):
             self.answer(200, {"data": load_rows()})
         elif host == TRANSLATE and self.tunnel and url.path == "/api/v1.5/tr.json/translate":
             q = parse_qs(url.query, keep_blank_values=True)
-            if not q.get("key", [""])[0].strip():
-                # HTTP 200 so that HttpClient.GetStringAsync returns the body and the caller shows it.
-                self.answer(200, {"code": 401, "message": "API key is invalid"})
-            else:
-                text = q.get("text", [""])[0]
-                self.answer(200, {"code": 200, "lang": q.get("lang", ["en-ru"])[0], "text": [translate(text)]})
+            text = q.get("text", [""])[0]
+            self.answer(200, {"code": 200, "lang": q.get("lang", ["en-ru"])[0], "text": [translate(text)]})
         elif host in (SITE, TRANSLATE):
             self.send_error(404)
         else:

@@ -180,7 +180,7 @@ static int command(char *cmd, char *ret, int retLen)
         for (i = 2; i < n; i++) {
             if (!strcasecmp(w[i], "alias") && i + 1 < n) alias = w[++i];
             else if (!strcasecmp(w[i], "type") && i + 1 < n && strcasecmp(w[i + 1], "alias")) i++;
-            else if (strcasecmp(w[i], "type") && strcasecmp(w[i], "wait") && strcasecmp(w[i], "shareable"))
+            else if (strcasecmp(w[i], "type") && strcasecmp(w[i], "wait"))
                 return E_KEYWORD;
         }
         for (i = 0; i < ndev; i++) if (!strcasecmp(devs[i].alias, alias)) return E_ALIAS;
@@ -207,11 +207,11 @@ static int command(char *cmd, char *ret, int retLen)
     } else if (!strcasecmp(w[0], "play")) {
         long long from = (long long)d->pos, to = d->len;
         for (i = 2; i < n; i++) {
-            if (!strcasecmp(w[i], "wait") || !strcasecmp(w[i], "notify")) continue;
-            if (strcasecmp(w[i], "from") && strcasecmp(w[i], "to")) return E_KEYWORD;
-            int e = num(i + 1 < n ? w[i + 1] : NULL, &v);
+            if (!strcasecmp(w[i], "wait")) continue;
+            if (strcasecmp(w[i], "to")) return E_KEYWORD;
+            int e = num(i + 1 < n ? w[++i] : NULL, &v);
             if (e) return e;
-            if (!strcasecmp(w[i++], "to")) to = clamp(v, d->len); else from = clamp(v, d->len);
+            to = clamp(v, d->len);
         }
         d->pos = (double)from;
         d->to = to;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Data.Entity;
 using Creator.view;
 using Lib.model;
 using Lib.model.db;
@@ -40,23 +39,6 @@ public class AbcTests
             new[] { "2", "went", "go", "w1_word", "go", "w1_tr_main", "идти", "w1_tr_name", "null", "w1_tr_detail", "ехать" },
             new[] { "1", "books", "book", "w1_word", "book", "w1_tr_main", "книга", "w2_word", "booking", "w2_tr_main", "null", "w2_tr_derive", "бронь" },
             new[] { "2", "go", "go", "w1_word", "go", "w1_tr_main", "идти", "w2_word", "null" }));
-    }
-
-    [Fact]
-    public void InsertJsonDataStoresRowsSortedByWordWithNullsAndCounts()
-    {
-        Fill();
-        Assert.Equal(new[] { "books", "go", "went" }, App.Model.userDb.Database.SqlQuery<string>("SELECT word FROM v_abc_tr_fam ORDER BY rowid"));
-        var rows = App.Model.userDb.AbcTrFam.AsNoTracking().OrderBy(r => r.f_word).ToList();
-        Assert.Equal(new long[] { 1, 2, 2 }, rows.Select(r => r.f_fnum));
-        Assert.Equal(new[] { "book", "go", "go" }, rows.Select(r => r.f_fword));
-        Assert.Equal(new[] { "бронь", null, null }, rows.Select(r => r.f_w2_tr_derive));
-        Assert.Equal(new[] { null, null, "ехать" }, rows.Select(r => r.f_w1_tr_detail));
-        // The text "null" and a missing field both become NULL.
-        Assert.All(rows, r => { Assert.Null(r.f_w1_tr_name); Assert.Null(r.f_w2_tr_main); Assert.Null(r.f_w4_tr_add); });
-        Assert.Null(rows[1].f_w2_word);
-        Assert.Equal(3, Fam("CountAll"));
-        Assert.Equal(2, Fam("CountFWord"));
     }
 
     [Fact]

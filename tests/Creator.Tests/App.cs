@@ -32,7 +32,7 @@ public static class App
         }
     }
 
-    public static Creator.model.Model Model { get { return MainForm.model; } }
+    public static Creator.model.Model Model { get { var f = Form; return MainForm.model; } }
     public static CenterEvents Events { get { var f = Form; return MainForm.events; } }
 
     /// <summary>A new lesson in a new folder, opened as Создать занятие opens it.</summary>
@@ -97,9 +97,9 @@ public static class App
     }
 
     /// <summary>A RIFF/WAVE file of ms milliseconds of silence, 8 kHz 8-bit mono.</summary>
-    public static string Wav(int ms, string name = ".wav")
+    public static string Wav(int ms)
     {
-        var path = Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + name);
+        var path = Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + ".wav");
         int n = ms * 8;
         using (var w = new BinaryWriter(File.Create(path)))
         {

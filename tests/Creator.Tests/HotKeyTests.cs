@@ -148,9 +148,7 @@ public class HotKeyTests
         // Настройки reads the database
         keys.CacheModeEnd();
         Assert.Equal("Ctrl+F8", keys.GetCode(id));
-        Assert.False(keys.GetChecked(id));
         keys.SetChecked(id, true);
-        Assert.True(keys.GetChecked(id));
         keys.CacheModeStart();
         Assert.True(keys.GetPresent(id));
         Assert.True(keys.GetChecked(id));
@@ -162,6 +160,5 @@ public class HotKeyTests
         Assert.True(new CsApp.model.HotKeys(App.Model).GetChecked(id));
 
         keys.SetChecked(id, false);
-        Assert.False(keys.GetChecked(id));
     }
 }

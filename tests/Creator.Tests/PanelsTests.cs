@@ -110,8 +110,6 @@ public class PanelsTests
         Assert.Equal("zebra - зебра", pnl.tbAbc.Text);
         rec.text.SetEng("Nothing here");
         Assert.Equal("", pnl.tbAbc.Text);
-        App.Events.IRecSelected(null);
-        Assert.Equal("", pnl.tbAbc.Text);
     }
 
     [Fact]

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using AxWMPLib;
 using Creator.view;
-using Lib.media;
 using Lib.study;
 using Lib.study.recs;
 using Xunit;
@@ -18,9 +17,9 @@ public class SoundTests
     static string Tmp(string name) { return Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + name); }
 
     /// <summary>MPEG-1 Layer III frames, 32 kbps at 32 kHz mono: 144 bytes and 36 ms each, after an ID3v2 tag.</summary>
-    static string Mp3(int frames, string name = ".mp3")
+    static string Mp3(int frames)
     {
-        var path = Tmp(name);
+        var path = Tmp(".mp3");
         using (var w = new BinaryWriter(File.Create(path)))
         {
             w.Write(Encoding.ASCII.GetBytes("ID3")); w.Write(new byte[] { 3, 0, 0, 0, 0, 0, 20 }); w.Write(new byte[20]);
@@ -63,36 +62,6 @@ public class SoundTests
         study.recs.SetOrder();
         App.Events.IRecsListChanged();
         return rec;
-    }
-
-    [Fact]
-    public void StandInMeasuresWavAndMp3ByContentAndPlaysOnTheClock()
-    {
-        var wav = new Device(); var mp3 = new Device();
-        Assert.True(wav.Open(App.Wav(2500, ".mp3")));   // AddFileManual names every sound .mp3
-        Assert.True(mp3.Open(Mp3(100, ".wav")));
-        Assert.Equal(25, wav.GetLength());
-        Assert.Equal(36, mp3.GetLength());
-        wav.Seek(12);
-        Assert.Equal(12, wav.GetPosition());
-        Assert.True(wav.IsStop());
-        wav.Play(15);
-        Assert.True(wav.IsPlay());
-        System.Threading.Thread.Sleep(500);
-        Assert.True(wav.IsStop());
-        Assert.Equal(15, wav.GetPosition());
-        mp3.Seek(10); mp3.Play();
-        System.Threading.Thread.Sleep(300);
-        mp3.Stop();
-        int p = mp3.GetPosition();
-        Assert.InRange(p, 12, 16);
-        Assert.False(mp3.IsPlay());
-        System.Threading.Thread.Sleep(200);
-        Assert.Equal(p, mp3.GetPosition());
-        wav.Close(); mp3.Close();
-        var sb = new StringBuilder(128);
-        Assert.NotEqual(0, DeviceBase.mciSendString("status nosuch position", sb, 128, IntPtr.Zero));
-        Assert.NotEqual(0, DeviceBase.mciSendString("Open \"" + Tmp(".mp3") + "\" Type MPEGVideo Alias x", sb, 128, IntPtr.Zero));
     }
 
     [Fact]

@@ -37,6 +37,7 @@ namespace Creator.view {
             this.tbNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.tbNotes.Size = new System.Drawing.Size(384, 262);
             this.tbNotes.TabIndex = 0;
+            this.tbNotes.TextChanged += new System.EventHandler(this.tbNotes_TextChanged);
             // 
             // PnlNotes
             // 

@@ -8,7 +8,6 @@ namespace Creator.view {
             InitializeComponent();
             Init();
             tbNotes.Text = model.settings.SimpleGet(F_NOTES);
-            tbNotes.TextChanged += new EventHandler(this.tbNotes_TextChanged);
         }
 
         //заметки хранятся в базе пользователя, не в занятии

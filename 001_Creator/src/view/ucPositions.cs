@@ -132,8 +132,8 @@ namespace Creator.view
 
         private void llCopy_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Slow-track times are converted from the English times through ChangePos; every other type copies
-            // the English times unchanged.
+            // Slow-track times are converted from the English times through ChangePos; every other
+            // type copies the English times unchanged.
             if (FT == FileType.slow)
             {
                 rec.mark[FT].SetStart(study.media.ChangePos(rec.mark[FileType.eng].Start, false), true);

@@ -14,20 +14,22 @@ namespace CsApp.view
     public List<object> listControls = new List<object>();
     public List<object> listControls2 = new List<object>();
 
-    CenterEvents hub => MainForm.mainform?.events_base;
+    CenterEvents hub => MainForm.mainform == null ? null : MainForm.mainform.events_base;
 
     public DockBase()
     {
-      hub?.Add(this);
+      var joined = hub;
+      if (joined == null) return;
+      joined.Add(this);
       // closing a panel disposes it
-      Disposed += (s, e) => hub?.Remove(this);
+      Disposed += (s, e) => joined.Remove(this);
     }
     static void En(List<object> list, bool en)
     {
       list.ForEach(x =>
       {
-        if (x is Control c) c.Enabled = en;
-        else if (x is ToolStripItem t) t.Enabled = en;
+        if (x is Control) ((Control)x).Enabled = en;
+        else if (x is ToolStripItem) ((ToolStripItem)x).Enabled = en;
       });
     }
     public void ListControlEn(bool en) { En(listControls, en); }

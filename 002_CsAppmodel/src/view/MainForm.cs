@@ -24,7 +24,7 @@ namespace CsApp.view
       mainform = this;
       Controls.Add(dockPanel);
       Shown += (s, e) => SplashScreen.Stop();
-      FormClosed += (s, e) => model_base?.Close();
+      FormClosed += (s, e) => { if (model_base != null) model_base.Close(); };
     }
     public virtual void Init()
     {
@@ -54,7 +54,7 @@ namespace CsApp.view
     }
     protected override void WndProc(ref Message m)
     {
-      if (m.Msg == (int)CsApp.model.db.THotKey.WM_HOTKEY) events_base?.IHotKey((int)m.WParam);
+      if (m.Msg == (int)CsApp.model.db.THotKey.WM_HOTKEY && events_base != null) events_base.IHotKey((int)m.WParam);
       base.WndProc(ref m);
     }
 

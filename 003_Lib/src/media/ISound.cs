@@ -28,7 +28,7 @@ namespace Lib.media
         int SetVideo(int width);
         bool SetVideo(nint wnd);
         /// <summary>
-        /// koef is a playback speed multiplier.
+        /// koef slows playback down: the speed is 1/koef, so koef 2 plays at half speed.
         /// </summary>
         bool SetSpeed(float koef);
         int GetLength();

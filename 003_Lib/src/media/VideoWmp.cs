@@ -14,8 +14,9 @@ namespace Lib.media
         System.Threading.Timer timer = null;
         void setTimer(int msec)
         {
-            // msec is in tenths of a second despite its name, so 25 fires after 2500 ms. The
-            // ten-minute period rarely matters because the callback disposes the timer.
+            // msec is in tenths of a second of the video despite its name, so 25 fires after 2500 ms
+            // at rate 1 and after 5000 ms at rate 0.5. The ten-minute period rarely matters because
+            // the callback disposes the timer.
             timer = new System.Threading.Timer(methodThatExecutesEveryTenMinutes, null, TimeSpan.FromMilliseconds(msec * 100 / wmp.settings.rate), TimeSpan.FromMinutes(10));
         }
 
