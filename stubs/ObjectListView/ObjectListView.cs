@@ -69,7 +69,7 @@ namespace BrightIdeasSoftware
         public void SetObjects(IEnumerable objects)
         {
             BeginUpdate();
-            ClearItems();
+            ClearObjects();
             foreach (var o in objects)
             {
                 var item = new OLVListItem(o);
@@ -79,13 +79,8 @@ namespace BrightIdeasSoftware
             EndUpdate();
         }
 
-        public void ClearObjects()
-        {
-            ClearItems();
-        }
-
         // Mono's ListView raises nothing when Items.Clear() drops a selected item; the library does.
-        void ClearItems()
+        public void ClearObjects()
         {
             bool selected = SelectedIndices.Count > 0;
             Items.Clear();

@@ -82,7 +82,7 @@ public static class App
     {
         bool shown = false;
         var timer = new Timer { Interval = 100 };
-        // answered on every tick while it is open: an answer given before its loop starts is dropped
+        // every box is answered: one act may show several, such as the device's error and then the caller's
         timer.Tick += (s, e) =>
         {
             var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
