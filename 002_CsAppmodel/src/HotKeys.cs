@@ -37,7 +37,7 @@ namespace CsApp.model
     {
       if (CacheMode)
       {
-        // In cache mode, rows added after the last CacheReload are not found.
+        // In cache mode, rows added elsewhere after the last CacheReload are not found.
         if (cache.ContainsKey(pr_id)) { return cache[pr_id]; }
         else { return null; }
       }
@@ -75,6 +75,7 @@ namespace CsApp.model
       {
         // Base.SaveChanges inserts the row first if it is detached.
         hotKey.SaveChanges(); // вставит или обновит
+        if (CacheMode) cache[pr_id] = hotKey;
         hotKey.Reregister();
       }
     }

@@ -119,5 +119,19 @@ public class AbcTests
         finally { StopStandIn(started); App.Model.settings.YANDEX_KEY = ""; }
         Assert.Equal("МнеЯ нравиться музыка и мой друг.", study.recs.list[0].text.Rus);
         Assert.Equal("МнеЯ нравиться музыка и мой друг.", pnl.Controls.Find("tbRus", true)[0].Text);
+
+        // offline: the error is shown in a box and the text stays
+        App.Model.settings.YANDEX_KEY = "test-key";
+        Environment.SetEnvironmentVariable("https_proxy", "http://127.0.0.1:9");
+        try
+        {
+            Assert.True(App.Answer(System.Windows.Forms.DialogResult.OK, () =>
+            {
+                typeof(PnlText).GetMethod("btnOnline_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pnl, new object[] { null, null });
+                for (int i = 0; i < 40; i++) { App.Pump(); System.Threading.Thread.Sleep(50); }
+            }));
+        }
+        finally { Environment.SetEnvironmentVariable("https_proxy", httpsProxy); App.Model.settings.YANDEX_KEY = ""; }
+        Assert.Equal("МнеЯ нравиться музыка и мой друг.", study.recs.list[0].text.Rus);
     }
 }

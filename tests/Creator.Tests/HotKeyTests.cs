@@ -144,6 +144,9 @@ public class HotKeyTests
         // the cache was read before the row came
         Assert.False(keys.GetPresent(id));
         Assert.Equal(keys.def, keys.GetCode(id));
+        // a key defined here is in the cache at once
+        Assert.True(App.Answer(DialogResult.OK, () => keys.SetCode(Const.STOP_SIMPLE)));
+        Assert.True(keys.GetPresent(Const.STOP_SIMPLE));
 
         // Настройки reads the database
         keys.CacheModeEnd();

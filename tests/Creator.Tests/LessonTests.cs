@@ -35,6 +35,9 @@ public class LessonTests
         var study = App.NewLesson("first");
         Assert.True(File.Exists(Path.Combine(study.full_dir, "study.xml")));
         Assert.Equal("first", App.Form.Text);
+        App.Model.CloseStudy();
+        Create.DeleteStudy(Path.GetDirectoryName(study.full_dir), "first");
+        Assert.False(Directory.Exists(study.full_dir));
     }
 
     [Fact]
@@ -62,6 +65,14 @@ public class LessonTests
     public void SaveRewritesStudyXmlAndReopenReadsItBack()
     {
         var study = App.NewLesson();
+        // a lesson made elsewhere names its title and author
+        var xml = Path.Combine(study.full_dir, "study.xml");
+        var doc = XDocument.Load(xml);
+        doc.Descendants("Info").Single().Add(new XElement(Lib.study.Const.StudyName, "Урок"), new XElement(Lib.study.Const.Author, "Иван"));
+        doc.Save(xml);
+        App.Model.CloseStudy();
+        App.Model.OpenStudy(study.full_dir);
+        study = App.Model.study;
         var rec = study.recs.CreateRec(null);
         rec.text.SetEng("Hello");
         rec.mark[FileType.eng].SetStart(12, false);
@@ -80,6 +91,7 @@ public class LessonTests
         Assert.Equal(34, again.mark[FileType.eng].End);
         Assert.True(again.join_next);
         Assert.Single(App.Model.study.roles.list);
+        Assert.Equal(new[] { "Урок", "Иван" }, new[] { App.Model.study.info.name, App.Model.study.info.author });
     }
 
     [Fact]

@@ -122,6 +122,8 @@ public class PhrasesTests
         var rec = Add(study, "", 0, 0);
         var pnl = App.Open<PnlText>();
         App.Events.IRecSelected(rec);
+        study.ParseWords();
+        study.ParseFWords(new System.Collections.Generic.Dictionary<string, string> { { "one", "one" }, { "went", "go" } });
         App.Get<TextBox>(pnl, "tbPart").Text = "part1";
         App.Call(pnl, "tbPart_Leave");
         // Enter in Mono's multiline box gives "\n"; the phrase keeps Windows line ends
@@ -141,6 +143,11 @@ public class PhrasesTests
         Assert.Equal("раз\r\nдва", rec.text.Rus);
         Assert.True(rec.ignore && rec.not_exactly && rec.join_next);
         Assert.Equal(Indent.twice, rec.indent);
+        // the form words follow the new English text
+        App.Get<TextBox>(pnl, "tbEng").Text = "went";
+        App.Call(pnl, "tbEng_Leave");
+        study.ParseFWords(new System.Collections.Generic.Dictionary<string, string> { { "one", "one" }, { "went", "go" } });
+        Assert.Equal(new[] { "go" }, study.recs.hdf_fwords.Keys);
     }
 
     [Fact]

@@ -68,12 +68,12 @@ public class SoundTests
     public void AddedTracksRecordLengthAndSlowKoef()
     {
         var study = Lesson();
-        // a file that isn't sound is refused, and once its copy is gone a sound of that type is taken
+        // a file that isn't sound is refused with its copy, and then a sound of that type is taken
         study.files.DelFileManual(study.files.dic[FileType.rus]);
         var bad = Tmp(".txt");
         File.WriteAllText(bad, "not a sound");
         Assert.True(App.Answer(DialogResult.OK, () => Assert.False(study.files.AddFileManual(bad, FileType.rus))));
-        File.Delete(Path.Combine(study.full_dir, Files.FILES[FileType.rus]));
+        Assert.False(File.Exists(Path.Combine(study.full_dir, Files.FILES[FileType.rus])));
         Assert.False(App.Answer(DialogResult.OK, () => study.files.AddFileManual(App.Wav(5000), FileType.rus)));
         Assert.Equal(40, study.files.dic[FileType.eng].Length);
         Assert.Equal(60, study.files.dic[FileType.slow].Length);
@@ -109,6 +109,19 @@ public class SoundTests
         Assert.InRange(v - pnl.track.Value, 0, 2);
         System.Threading.Thread.Sleep(300);
         Assert.Equal(v, study.media.GetPosition(FileType.eng));
+        // a move past the end stops at the end
+        pnl.track.Value = 35;
+        App.Call(pnl, "llMove_LinkClicked", App.Get<LinkLabel>(pnl, "llMove10"), null);
+        Assert.Equal(40, pnl.track.Value);
+        // with no track chosen the part links leave the slider
+        App.Events.IRecSelected(second);
+        study.files.DelFileManual(study.files.dic[FileType.eng]);
+        study.files.DelFileManual(study.files.dic[FileType.slow]);
+        study.files.DelFileManual(study.files.dic[FileType.rus]);
+        Assert.Null(pnl.sel);
+        Click(pnl, "llMoveStartPart");
+        Click(pnl, "llMoveEndPart");
+        Assert.Equal(40, pnl.track.Value);
     }
 
     [Fact]
@@ -117,8 +130,10 @@ public class SoundTests
         var study = Lesson();
         var pnl = App.Open<PnlTracker>();
         var rec = Phrase(study, 0, 0);
-        App.Events.IRecSelected(rec);
         var uc = App.Get<ucPositions>(pnl, "ucEng");
+        App.Events.IRecSelected(null);
+        Assert.False(App.Get<LinkLabel>(uc, "llCopyTimeToStart").Enabled || App.Get<HScrollBar>(uc, "sbEnd").Enabled);
+        App.Events.IRecSelected(rec);
         uc.UIChecked = true;
         pnl.track.Value = 20;
         Click(uc, "llCopyTimeToStart");
@@ -209,7 +224,7 @@ public class SoundTests
         System.Threading.Thread.Sleep(300);
         Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.15, 0.35);
         Assert.True(Wait(() => study.media.IsStop(FileType.slow)));
-        System.Threading.Thread.Sleep(200);
+        Wait(() => false, 200);
         Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.35, 0.5);
     }
 
@@ -224,7 +239,9 @@ public class SoundTests
         App.Get<ucPositions>(pnl, "ucSlow").UIChecked = true;
         pnl.track.Value = 45;
         App.Model.SaveStudy();
+        var closed = study.media.sound[FileType.eng];
         App.Model.CloseStudy();
+        Assert.False(App.Answer(DialogResult.OK, () => Assert.Equal(-1, closed.GetPosition())));
         App.Model.OpenStudy(study.full_dir);
         var again = App.Model.study;
         Assert.Equal(new[] { 40, 60, 50 }, new[] { FileType.eng, FileType.slow, FileType.rus }.Select(x => again.media.GetLength(x)));

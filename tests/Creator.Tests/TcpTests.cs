@@ -58,6 +58,17 @@ public class TcpTests
             var buf = new byte[100];
             var n = await s.ReadAsync(buf, 0, buf.Length);
             Assert.Equal(Frame("a", "б"), Encoding.ASCII.GetString(buf, 0, n));
+            // the server goes away in the middle of a frame
+            await Write(s, Frame("lost").Substring(0, 4));
+        }
+        // the client connects again and reads the new stream from its start
+        var accept = listener.AcceptTcpClientAsync();
+        Assert.Same(accept, await Task.WhenAny(accept, Task.Delay(5000)));
+        using (var peer = accept.Result)
+        {
+            await Write(peer.GetStream(), Frame("again"));
+            for (int i = 0; i < 50 && client.cmds.Count < 4; i++) await Task.Delay(100);
+            lock (client.cmds) Assert.Equal(new[] { "again" }, client.cmds[3]);
         }
         await client.Stop();
         listener.Stop();

@@ -142,9 +142,10 @@ namespace Creator.view {
 
                 // The text is URL-encoded so that &, = and spaces do not break the query string.
                 string text = System.Web.HttpUtility.UrlEncode(tbEng.Text);
-                string json = await httpClient.GetStringAsync("https://translate.yandex.net/api/v1.5/tr.json/translate?key=" + key + "&text=" + text + "&lang=en-ru");
+                string json = "";
                 try
                 {
+                    json = await httpClient.GetStringAsync("https://translate.yandex.net/api/v1.5/tr.json/translate?key=" + key + "&text=" + text + "&lang=en-ru");
                     JObject dataJsonObj = JObject.Parse(json);
                     string token = (string) dataJsonObj["code"];
                     // The JSON code is read as a string, so a numeric 200 compares as "200". Any

@@ -234,11 +234,14 @@ namespace Creator.view {
             graph.DrawLine(pen, new Point(xend, ystart + 7), new Point(xend, ystart));
           }
         }
+        graph.Dispose();
         #endregion generate
       }
 
       var g = pnlLine.CreateGraphics();
       g.DrawImage(bt, 13, 10);
+      g.Dispose();
+      bt.Dispose();
       bt = null;
       ServDrawTrack();
     }
@@ -252,6 +255,7 @@ namespace Creator.view {
       int v = 13 + (int)(per * (float)(track.Size.Width - 26));
       g.FillRectangle(brush, 13, 0, track.Size.Width - 26, 10);
       g.DrawLine(penGreen, new Point(v, 0), new Point(v, 9));
+      g.Dispose();
     }
     /// <summary>
     /// ChangeTrack makes track_ValueChanged skip Play/Seek, so following the playing position does
@@ -325,16 +329,20 @@ namespace Creator.view {
       int i = int.Parse(((LinkLabel)sender).Tag.ToString());
       int n = 0;
       if (track.Value + i < track.Minimum) n = track.Minimum;
-      else if (track.Value + i > track.Maximum) n = track.Minimum;
+      else if (track.Value + i > track.Maximum) n = track.Maximum;
       else { n = track.Value + i; }
 
       track.Value = n;
     }
     private void llMoveStartPart_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-      track.Value = rec.mark[sel.Value].Start;
+      if (sel.HasValue) {
+        track.Value = rec.mark[sel.Value].Start;
+      }
     }
     private void llMoveEndPart_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-      track.Value = rec.mark[sel.Value].End;
+      if (sel.HasValue) {
+        track.Value = rec.mark[sel.Value].End;
+      }
     }
     private void llMoveBegin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
       track.Value = 0;

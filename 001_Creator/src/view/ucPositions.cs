@@ -19,7 +19,7 @@ namespace Creator.view
         {
             InitializeComponent();
             en = new List<Control>{ sbStart, sbEnd, tbStart, tbEnd,
-                llCopyTimeToStart, llCopyTimeToEnd };
+                llCopyTimeToStart, llCopyTimeToEnd, llCopy };
         }
 
         /// <summary>
@@ -107,8 +107,9 @@ namespace Creator.view
         {
             this.rec = rec;
             ShowRec();
-            // Playing a part needs a selected recording.
+            // Playing a part and the controls that set its times need a selected recording.
             llPlay.Enabled = rec != null;
+            en.ForEach(x => x.Enabled = rec != null);
         }
 
         public void IRecChanged(Rec rec)

@@ -76,12 +76,15 @@ namespace Creator.view
                     g.DrawLine(p, new Point(x1, top-5), new Point(x1, top));
                     g.DrawLine(p, new Point(x2, top+5), new Point(x2, top));
                 }
+                g.Dispose();
             }
             g = this.CreateGraphics();
 
             g.DrawImage(bt, track.Location.X + 13, track.Location.Y + track.Size.Height + 5);
+            g.Dispose();
 
             // Clearing the bitmap makes every call rebuild it from the current recordings.
+            bt.Dispose();
             bt = null;
 
             ServDrawTrack();
@@ -94,8 +97,9 @@ namespace Creator.view
             // Example: Value 500, Maximum 1000 and width 833 give 13 + 403 = 416.
             int x = 13 + (int)(1.0f * track.Value / track.Maximum * (track.Size.Width - 26));
 
-            g.FillRectangle(brush, track.Minimum, 30, track.Maximum, 50);
+            g.FillRectangle(brush, 0, 30, track.Size.Width, 50);
             g.DrawLine(penGreen, new Point(x, 30), new Point(x, 50));
+            g.Dispose();
         }
 
         private void track_ValueChanged(object sender, EventArgs e)

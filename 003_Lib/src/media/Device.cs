@@ -83,8 +83,7 @@ namespace Lib.media
 
         public int GetPosition()
         {
-            // Checks strFile instead of open, so after Close it still queries the old alias.
-            if (strFile == "") return -1;
+            if (!open) return -1;
             string msg = SSendString("status " + deviceID + " position");
             int val = int.Parse(msg);
             val /= 100;
@@ -95,7 +94,7 @@ namespace Lib.media
 
         Statuses GetStatus()
         {
-            if (strFile == "") return Statuses.Stopping;
+            if (!open) return Statuses.Stopping;
             string val = SSendString("status " + deviceID + " mode");
             if (val == "playing")
             {
@@ -123,7 +122,8 @@ namespace Lib.media
             }
             strFile = file;
             // Quotes allow spaces in the path. open is set true even if MCI reports an error.
-            SSendString("Open \"" + strFile + "\" Type " + SFindFormat(strFile) + " Alias " + deviceID);
+            string format = SFindFormat(strFile);
+            SSendString("Open \"" + strFile + "\"" + (format == "" ? "" : " Type " + format) + " Alias " + deviceID);
             open = true;
             return true;
         }

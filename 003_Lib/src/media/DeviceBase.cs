@@ -86,9 +86,6 @@ namespace Lib.media
             int err = mciSendString(str, sReturn, sReturn.Capacity, System.IntPtr.Zero);
             if (err > 0)
             {
-                // After any error the alias is cleared, so later commands go out with no alias
-                // until the file is reopened.
-                deviceID = "";
                 SGetError(err);
             }
             return sReturn.ToString();

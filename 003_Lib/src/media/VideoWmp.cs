@@ -9,15 +9,16 @@ namespace Lib.media
     {
     
         /// <summary>
-        /// One-shot timer that pauses the video at the end of a range.
+        /// One-shot timer that pauses the video at the end of a range; it ticks on the UI thread.
         /// </summary>
-        System.Threading.Timer timer = null;
+        System.Windows.Forms.Timer timer = null;
         void setTimer(int msec)
         {
             // msec is in tenths of a second of the video despite its name, so 25 fires after 2500 ms
-            // at rate 1 and after 5000 ms at rate 0.5. The ten-minute period rarely matters because
-            // the callback disposes the timer.
-            timer = new System.Threading.Timer(methodThatExecutesEveryTenMinutes, null, TimeSpan.FromMilliseconds(msec * 100 / wmp.settings.rate), TimeSpan.FromMinutes(10));
+            // at rate 1 and after 5000 ms at rate 0.5. The first tick disposes the timer.
+            timer = new System.Windows.Forms.Timer { Interval = Math.Max(1, (int)(msec * 100 / wmp.settings.rate)) };
+            timer.Tick += (s, e) => methodThatExecutesEveryTenMinutes(null);
+            timer.Start();
         }
 
         void closeTimer()
@@ -29,9 +30,6 @@ namespace Lib.media
             }
         }
 
-        /// <summary>
-        /// Runs on a thread-pool thread, not the UI thread.
-        /// </summary>
         void methodThatExecutesEveryTenMinutes(object state)
         {
             Stop();

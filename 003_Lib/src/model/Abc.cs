@@ -112,11 +112,13 @@ namespace Lib.model
             SplashScreen.Progress1("Скачивание данных", true);
             string strJson = client.DownloadString(Const.UrlSite + "api/dic");
             // The delete and the insert run in one transaction, so a download that fails partway
-            // can leave the old word list in place.
-            var tr = Model.model.userDb.Database.BeginTransaction();
-            model.userDb.AbcTrFam.DeleteAll();
-            model.userDb.AbcTrFam.InsertJsonData(strJson);
-            tr.Commit();
+            // leaves the old word list in place: disposing an uncommitted transaction rolls it back.
+            using (var tr = Model.model.userDb.Database.BeginTransaction())
+            {
+                model.userDb.AbcTrFam.DeleteAll();
+                model.userDb.AbcTrFam.InsertJsonData(strJson);
+                tr.Commit();
+            }
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Lib.study
         public static void DeleteStudy(string dir, string name)
         {
             var path = Path.Combine(dir, name);
-            Directory.Delete(path);
+            Directory.Delete(path, true);
         }
 
         public static bool NeedOverrite(string dir)

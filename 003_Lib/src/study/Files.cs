@@ -110,6 +110,7 @@ namespace Lib.study
             {
                 dic.Remove(type);
                 study.media.CloseFile(type);
+                if (fullname != target) File.Delete(target);
                 study.events.LogError(String.Format("Файл {0} кривой", fullname));
                 return false;
             }

@@ -65,6 +65,10 @@ namespace Lib.study
             var x = new XElement(XRoot(),
                 new XElement(Const.Version, version.ToString()),
                 new XElement(Const.DTSaved, dt_saved),
+                // A new study has none of these yet; loading then takes their defaults.
+                issn == null ? null : new XElement(Const.ISSN, issn),
+                name == null ? null : new XElement(Const.StudyName, name),
+                author == null ? null : new XElement(Const.Author, author),
                 content
             );
             return x;

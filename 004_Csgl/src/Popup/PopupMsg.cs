@@ -355,6 +355,8 @@ namespace Csgl.Popup
                         WorkingArea.Right-Size.Width-1,
                         Location.Y
                     );
+            // SizeChanged refreshed the rectangles before the move; RectForm needs the new Location.
+            RefreshRect();
             this.ResumeLayout();
             this.Invalidate();
         }
@@ -370,6 +372,7 @@ namespace Csgl.Popup
                         Location.X,
                         WorkingArea.Bottom-Size.Height-1
                     );
+            RefreshRect();
             this.ResumeLayout();
             this.Invalidate();
         }
@@ -468,6 +471,9 @@ namespace Csgl.Popup
             if (disposing && (components != null))
             {
                 components.Dispose();
+                brushButtonHover.Dispose();
+                penButtonBorder.Dispose();
+                penContent.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -18,10 +18,13 @@ namespace Csgl.TCP{
         private int wait_bytes = 0;
         /// <summary>
         /// Reads until the server closes the stream or a read fails; any exception, including a
-        /// parse error, ends the loop silently.
+        /// parse error, ends the loop and closes the connection, so Start connects again. Each
+        /// connection starts with an empty buffer.
         /// </summary>
         public async Task Recv(){
             var data_recv=new byte[10000];                            
+            recv_str = "";
+            wait_bytes = 0;
             try{ 
             while(true){      
                 var bytes = await connect.stream.ReadAsync(data_recv, 0,data_recv.Length);       
@@ -33,7 +36,7 @@ namespace Csgl.TCP{
                 ParseRaw();
             }}
             catch(Exception e){
-                ;
+                connect.Close();
             }
         }
         /// <summary>

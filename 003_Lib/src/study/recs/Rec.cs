@@ -76,10 +76,9 @@ namespace Lib.study.recs
 
                               // xml save
                               public XElement XSave() {
-                                // ID is not written; on reload it comes from SID, so IDs follow
-                                // the saved order.
                                 XElement res = new XElement(XRoot(),
                                             new XAttribute("SID",  SID),
+                                            new XAttribute("ID",   ID),
                                             new XAttribute("Name", Name),
                                             mark.XSave(),
                                             text.XSave());
@@ -125,6 +124,7 @@ namespace Lib.study.recs
     }
 
     private bool SetInitional(FileType audio, int start) {
+      ID = recs.GetMaxTextID() + 1;
       mark[audio].Start = start;
       mark[audio].End   = start;
       return true;

@@ -80,12 +80,13 @@ namespace Lib.study.recs
 
         /// <summary>
         /// Re-parses words with force so words_uniq matches the new Eng before listeners are told
-        /// of the change.
+        /// of the change, and drops the fwords of the old text.
         /// </summary>
         public void SetEng(string text)
         {
             Eng = text;
             ParseWords(true);
+            hdf_fwords = null;
             rec.recs.study.events.IRecChanged(rec);
         }
 
@@ -109,8 +110,8 @@ namespace Lib.study.recs
         }
 
         /// <summary>
-        /// Needs words_uniq filled by ParseWords first. Runs once; later calls keep the first set
-        /// even if the dictionary changes.
+        /// Needs words_uniq filled by ParseWords first. Runs once per English text (SetEng clears
+        /// the set); later calls keep it even if the dictionary changes.
         /// </summary>
         public void ParseFWords(Dictionary<string, string> h_word_fword)
         {
