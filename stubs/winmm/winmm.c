@@ -179,7 +179,7 @@ static int command(char *cmd, char *ret, int retLen)
         const char *alias = w[1];
         for (i = 2; i < n; i++) {
             if (!strcasecmp(w[i], "alias") && i + 1 < n) alias = w[++i];
-            else if (!strcasecmp(w[i], "type") && i + 1 < n && strcasecmp(w[i + 1], "alias")) i++;
+            else if (!strcasecmp(w[i], "type") && i + 1 < n) i++;
             else if (strcasecmp(w[i], "type") && strcasecmp(w[i], "wait"))
                 return E_KEYWORD;
         }
