@@ -113,7 +113,7 @@ public class AbcTests
         {
             // the test may run on another thread than the window's: the answer then comes on a pool thread
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            typeof(PnlText).GetMethod("btnOnline_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pnl, new object[] { null, null });
+            App.Call(pnl, "btnOnline_Click");
             for (int i = 0; i < 100 && study.recs.list[0].text.Rus == "Мне"; i++) { App.Pump(); System.Threading.Thread.Sleep(50); }
         }
         finally { StopStandIn(started); App.Model.settings.YANDEX_KEY = ""; }
@@ -127,7 +127,7 @@ public class AbcTests
         {
             Assert.True(App.Answer(System.Windows.Forms.DialogResult.OK, () =>
             {
-                typeof(PnlText).GetMethod("btnOnline_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pnl, new object[] { null, null });
+                App.Call(pnl, "btnOnline_Click");
                 for (int i = 0; i < 40; i++) { App.Pump(); System.Threading.Thread.Sleep(50); }
             }));
         }

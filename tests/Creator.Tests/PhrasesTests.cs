@@ -122,8 +122,9 @@ public class PhrasesTests
         var rec = Add(study, "", 0, 0);
         var pnl = App.Open<PnlText>();
         App.Events.IRecSelected(rec);
+        var fwords = new System.Collections.Generic.Dictionary<string, string> { { "one", "one" }, { "went", "go" } };
         study.ParseWords();
-        study.ParseFWords(new System.Collections.Generic.Dictionary<string, string> { { "one", "one" }, { "went", "go" } });
+        study.ParseFWords(fwords);
         App.Get<TextBox>(pnl, "tbPart").Text = "part1";
         App.Call(pnl, "tbPart_Leave");
         // Enter in Mono's multiline box gives "\n"; the phrase keeps Windows line ends
@@ -146,7 +147,7 @@ public class PhrasesTests
         // the form words follow the new English text
         App.Get<TextBox>(pnl, "tbEng").Text = "went";
         App.Call(pnl, "tbEng_Leave");
-        study.ParseFWords(new System.Collections.Generic.Dictionary<string, string> { { "one", "one" }, { "went", "go" } });
+        study.ParseFWords(fwords);
         Assert.Equal(new[] { "go" }, study.recs.hdf_fwords.Keys);
     }
 
