@@ -19,8 +19,7 @@ namespace Csgl.Ext
         /// </summary>
         public static byte[] ToArrayFromBase64(this string str)
         {
-            var bytes = Convert.FromBase64String(str);
-            return bytes;
+            return Convert.FromBase64String(str);
         }
 
         /// <summary>
@@ -36,8 +35,7 @@ namespace Csgl.Ext
         /// </summary>
         public static Stream ToStreamFromBase64(this string str)
         {
-            var stream = new MemoryStream(ToArrayFromBase64(str));
-            return stream;
+            return new MemoryStream(ToArrayFromBase64(str));
         }
     }
 }

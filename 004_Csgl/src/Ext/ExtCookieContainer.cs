@@ -21,12 +21,11 @@ namespace Csgl.Ext{
         }
 
         public static CookieContainer ToCookieContainerFromBase64(this string base64) {
-            // Bool is assumed to be false for empty input, which yields a new empty container.
+            // Bool tests for null only: null yields a new empty container.
             if (!base64.Bool()){
                 return new CookieContainer();
             }else{
-                CookieContainer cookieContainer =(CookieContainer)formatter.Deserialize(base64.ToStreamFromBase64());
-                return cookieContainer;            
+                return (CookieContainer)formatter.Deserialize(base64.ToStreamFromBase64());
             }
         }
     }

@@ -122,7 +122,7 @@ namespace Csgl.Popup
                 Action a;
                 a=()=>{
                     // With a 0.05 step the fade-in takes about 20 ticks. Form.Opacity is clamped
-                    // at 1, and DoEq is assumed to test for that value.
+                    // at 1, and DoEq tests for that value.
                     this.Opacity += this.SpeedOpacity;
                     this.Opacity.DoEq(1, ()=>this.status = Status.Waiting);
                 };
@@ -445,8 +445,7 @@ namespace Csgl.Popup
         }
         public event ClickPopupDelegate ClickPopup;
         public void FireClickPopup(object obj){
-            // On is an extension method, assumed to run the action only when handlers are
-            // attached.
+            // On runs the action only when handlers are attached.
             ClickPopup.On(()=>ClickPopup(obj));
         }
 
@@ -454,15 +453,13 @@ namespace Csgl.Popup
         {
             // The browser is sized to its content, but never taller than SizeMaxHeight.
             int content_height = webBrowser1.Document.Body.ScrollRectangle.Height;
-            int new_height = lblHeader.Size.Height+lblHeader.Location.Y + 20;
             webBrowser1.Size = new Size(Width-SizeLineWidth, Math.Min(content_height,SizeMaxHeight));            
-            new_height+=webBrowser1.Size.Height;
             diff_y = webBrowser1.Location.Y + SizeLineWidth;
             this.Size = new Size(this.Size.Width, webBrowser1.Size.Height + diff_y);
             this.Location=new Point(this.WorkingArea.Right-this.Size.Width-1, this.WorkingArea.Bottom-this.Height);
             RefreshRect();
             HtmlElement el = webBrowser1.Document.GetElementById("end");
-            // The element can be missing, so If is assumed to guard against null.
+            // The element can be missing; If runs the action only when it is there.
             el.If(()=>el.ScrollIntoView(true));
         }
 

@@ -31,7 +31,6 @@ namespace Csgl.TCP{
                 if(bytes <= 0){
                     throw new Exception("server close tcp");
                 }        
-                var responseData = String.Empty;                                               
                 recv_str+=Encoding.UTF8.GetString(data_recv, 0, bytes);
                 ParseRaw();
             }}

@@ -116,7 +116,7 @@ namespace Csgl.TCP{
         /// character in UTF-8.
         /// </summary>
         public static string  DLM1 = "\uD83D\uDE80";
-        public static string[] PDLM1 = new string[]{DLM1.ToString()};
+        public static string[] PDLM1 = new string[]{DLM1};
         public static string DLM2 = "_";
         public string error;
         private TcpClient client = new TcpClient();
