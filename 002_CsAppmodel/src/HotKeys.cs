@@ -43,8 +43,7 @@ namespace CsApp.model
       }
       else
       {
-        THotKey val = model.userDb.HotKeys.Find(pr_id);
-        return val;
+        return model.userDb.HotKeys.Find(pr_id);
       }
     }
     public string GetCode(int pr_id)

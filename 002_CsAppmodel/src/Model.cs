@@ -103,8 +103,7 @@ namespace CsApp.model
         Uri uri;
         if (Uri.TryCreate(string.Format("http://{0}:{1}/", Model.model.settings.PROXY_HOST, Model.model.settings.PROXY_PORT), UriKind.Absolute, out uri))
         {
-          IWebProxy proxy = new WebProxy(uri);
-          return proxy;
+          return new WebProxy(uri);
         }
       }
       // Null means no proxy; SetProxy then leaves wc.Proxy unchanged.

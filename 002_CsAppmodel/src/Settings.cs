@@ -144,24 +144,24 @@ namespace CsApp.model
     /// Field "ShowTaskBar" of the "StoreView" value; when missing it reads as true.
     /// </summary>
     public Boolean SHOW_TASK_BAR { 
-      get {Boolean v = this.ComplexGetBool(F_STORE_VIEW, "ShowTaskBar", "true"); return v;}
+      get {return this.ComplexGetBool(F_STORE_VIEW, "ShowTaskBar", "true");}
       set { this.ComplexSet(F_STORE_VIEW, "ShowTaskBar", value); }
     }
     public Boolean SHOW_NOTIFY
     {
-      get { Boolean v = this.ComplexGetBool(F_STORE_VIEW, "ShowNotify", "true"); return v; }
+      get { return this.ComplexGetBool(F_STORE_VIEW, "ShowNotify", "true"); }
       set { this.ComplexSet(F_STORE_VIEW, "ShowNotify", value); }
     }
     public String PROXY_HOST
     {
       // The proxy settings are whole simple values, not fields of a complex value.
-      get { BaseVar v = this.getread(F_PROXY_HOST); return (String)v; }
-      set { BaseVar v = this.getsave(F_PROXY_HOST); v.SimpleSet(value); }
+      get { return (String)this.getread(F_PROXY_HOST); }
+      set { this.getsave(F_PROXY_HOST).SimpleSet(value); }
     }
     public String PROXY_PORT
     {
-      get { BaseVar v = this.getread(F_PROXY_PORT); return (String)v;}
-      set { BaseVar v = this.getsave(F_PROXY_PORT); v.SimpleSet(value);}
+      get { return (String)this.getread(F_PROXY_PORT);}
+      set { this.getsave(F_PROXY_PORT).SimpleSet(value);}
     }
   }
 }
