@@ -21,7 +21,7 @@ namespace Lib.media
         public static extern int mciSendString(string strCommand, StringBuilder strReturn, int iReturnLength, System.IntPtr hwndCallback);
 
         [DllImport("winmm.dll", EntryPoint = "mciGetErrorString")]
-        static extern int mciGetErrorString(int l1, StringBuilder s1, int l2);
+        static extern int mciGetErrorString(int iError, StringBuilder strError, int iErrorLength);
 
         protected string strFile = "";
         protected string deviceID = "";

@@ -17,7 +17,7 @@ namespace Lib.media
             // msec is in tenths of a second of the video despite its name, so 25 fires after 2500 ms
             // at rate 1 and after 5000 ms at rate 0.5. The first tick disposes the timer.
             timer = new System.Windows.Forms.Timer { Interval = Math.Max(1, (int)(msec * 100 / wmp.settings.rate)) };
-            timer.Tick += (s, e) => methodThatExecutesEveryTenMinutes(null);
+            timer.Tick += (s, e) => stopAtRangeEnd(null);
             timer.Start();
         }
 
@@ -30,7 +30,7 @@ namespace Lib.media
             }
         }
 
-        void methodThatExecutesEveryTenMinutes(object state)
+        void stopAtRangeEnd(object state)
         {
             Stop();
             closeTimer();

@@ -50,12 +50,11 @@ namespace Lib.model
             SplashScreen.Progress1("Загрузка словаря, базовые слова, подготовка", true);
             // First pass: the family rows of the lesson words themselves. Each one maps the word
             // and its family word to that family word.
-            List<TAbcTrFam> l1 = model.userDb.AbcTrFam.Where(p=>words.Contains(p.f_word)).ToList();
+            List<TAbcTrFam> word_rows = model.userDb.AbcTrFam.Where(p=>words.Contains(p.f_word)).ToList();
             SplashScreen.Progress1("Загрузка словаря, базовые слова, загрузка", true);
-            l1.ForEach((tr) =>
+            word_rows.ForEach((tr) =>
             {
-                // AddValue comes from an extension that is not shown, so whether a repeated key is
-                // skipped or overwritten depends on that helper.
+                // AddValue keeps the existing value, so a repeated key is skipped.
                 hda_word_fword.AddValue(tr.f_word, tr.f_fword);
                 hda_word_fword.AddValue(tr.f_fword, tr.f_fword);
             });
@@ -64,11 +63,11 @@ namespace Lib.model
             SplashScreen.Progress1("Загрузка словаря, перевод, подготовка", true);
             // Second pass, run after the first: looks up rows by the family words found above, so
             // each family word also gets its own translation.
-            List<TAbcTrFam> l2 = model.userDb.AbcTrFam.Where(p => hda_word_fword.Keys.Contains(p.f_word)).ToList();
+            List<TAbcTrFam> fword_rows = model.userDb.AbcTrFam.Where(p => hda_word_fword.Keys.Contains(p.f_word)).ToList();
             SplashScreen.Progress1("Загрузка словаря, перевод, загрузка", true);
             // The first row for a word wins; any later row with the same word is skipped here, not
             // added twice.
-            l2.Where(tr => !hda_word_tr.ContainsKey(tr.f_word)).ToList().ForEach((tr) =>
+            fword_rows.Where(tr => !hda_word_tr.ContainsKey(tr.f_word)).ToList().ForEach((tr) =>
             {
                 hda_word_tr.Add(tr.f_word, tr.FormatAbcTr());
             });

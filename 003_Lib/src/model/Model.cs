@@ -64,7 +64,7 @@ namespace Lib.model
         /// Stores itself in the static Model.model, which Abc and the DbSet extensions use to reach
         /// the database.
         /// </summary>
-        public Model(nint wnd, bool vacuum = true) : base((nint)wnd, vacuum)
+        public Model(nint wnd, bool vacuum = true) : base(wnd, vacuum)
         {
             model = this;
             this.abc = new Abc(this);
@@ -84,7 +84,7 @@ namespace Lib.model
             // _settings as it was passed, which can be null.
             settings = _settings ?? new Settings(userDb);
             abc = _abc ?? new Abc(this);
-            Init((CsApp.model.Settings) _settings);
+            Init(_settings);
         }
     }
 }

@@ -18,18 +18,18 @@ namespace Lib.study
     {
         public static string CreateStudy(string dir, string name)
         {
-            var o0 = new Files(null);
-            o0.InitNewStudy();
+            var files = new Files(null);
+            files.InitNewStudy();
 
-            var o1 = new Info(null);
-            o1.InitNewStudy();
+            var info = new Info(null);
+            info.InitNewStudy();
 
             var doc = new XDocument(new XDeclaration("1.0", "utf-8", "yes"),
                 new XElement("Study",
                     new XElement(Recs.XRootS()),
                     new XElement(Roles.XRootS()),
-                    o0.XSave(),
-                    o1.XSave()
+                    files.XSave(),
+                    info.XSave()
                 )
             );
 

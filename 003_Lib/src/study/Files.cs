@@ -150,7 +150,7 @@ namespace Lib.study
                 {
                     return 1f;
                 }
-                return (float)(dic[FileType.slow].koef);
+                return dic[FileType.slow].koef;
             }
         }
     }

@@ -62,7 +62,7 @@ namespace Lib.study
         public XElement XSave(params object[] content)
         {
             dt_saved = Csgl.Ext.ExtDateTime.To_YYYYMMDD_HHMM(DateTime.Now);
-            var x = new XElement(XRoot(),
+            return new XElement(XRoot(),
                 new XElement(Const.Version, version.ToString()),
                 new XElement(Const.DTSaved, dt_saved),
                 // A new study has none of these yet; loading then takes their defaults.
@@ -71,7 +71,6 @@ namespace Lib.study
                 author == null ? null : new XElement(Const.Author, author),
                 content
             );
-            return x;
         }
     }
 }

@@ -243,13 +243,11 @@ namespace Lib.study
 
     public Rec GetNextRec(Rec rec) {
       // Returns null for the last record.
-      Rec next = list.Where(x => x.SID == rec.SID + 1).FirstOrDefault();
-      return next;
+      return list.Where(x => x.SID == rec.SID + 1).FirstOrDefault();
     }
 
     public Rec GetPrevRec(Rec rec) {
-      Rec next = list.Where(x => x.SID == rec.SID - 1).FirstOrDefault();
-      return next;
+      return list.Where(x => x.SID == rec.SID - 1).FirstOrDefault();
     }
 
     public bool CheckContainRole(Role role) {

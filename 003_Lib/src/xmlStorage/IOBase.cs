@@ -20,8 +20,7 @@ namespace Lib.xmlStorage
 
         public virtual XElement Read()
         {
-            var s = ReadFile();
-            doc = XDocument.Parse(s);
+            doc = XDocument.Parse(ReadFile());
             return doc.Element(ROOT);
         }
 

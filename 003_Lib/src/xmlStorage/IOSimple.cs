@@ -10,8 +10,7 @@ namespace Lib.xmlStorage
 
         public override string ReadFile()
         {
-            var x = File.ReadAllText(Path);
-            return x;
+            return File.ReadAllText(Path);
         }
 
         public override void Write()

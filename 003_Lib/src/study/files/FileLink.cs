@@ -45,12 +45,11 @@ namespace Lib.study.files
 
         public XElement XSave()
         {
-            XElement el = new XElement(XRoot(),
+            return new XElement(XRoot(),
                 new XAttribute("Type", type),
                 new XAttribute("Length", Length),
                 new XAttribute("Koef", koef)
             );
-            return el;
         }
 
         public static string XRoot()

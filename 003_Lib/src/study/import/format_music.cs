@@ -83,13 +83,11 @@ Did my time, took my chances
                 System.Text.RegularExpressions.Match m;
                 if ((m = System.Text.RegularExpressions.Regex.Match(line, @"--indent (none|once|twice)")).Success)
                 {
-                    recs.Indent ind = (recs.Indent)System.Enum.Parse(typeof(recs.Indent), m.Groups[1].Value);
-                    rec.indent = ind;
+                    rec.indent = (recs.Indent)System.Enum.Parse(typeof(recs.Indent), m.Groups[1].Value);
                 }
                 if ((m = System.Text.RegularExpressions.Regex.Match(line, @"--def indent (none|once|twice)")).Success)
                 {
-                    recs.Indent ind = (recs.Indent)System.Enum.Parse(typeof(recs.Indent), m.Groups[1].Value);
-                    indent = ind;
+                    indent = (recs.Indent)System.Enum.Parse(typeof(recs.Indent), m.Groups[1].Value);
                 }
                 if ((m = System.Text.RegularExpressions.Regex.Match(line, @"--name (\w+)")).Success)
                 {

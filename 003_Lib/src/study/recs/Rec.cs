@@ -107,7 +107,7 @@ namespace Lib.study.recs
     }
 
     public Rec(Recs recs, Rec rec) : this(recs) {
-      bool tmp = SetInitional(rec); 
+      SetInitional(rec); 
     }
 
     private bool SetInitional(Rec rec) {

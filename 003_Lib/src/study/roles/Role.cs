@@ -62,11 +62,10 @@ namespace Lib.study.roles
         }
         public XElement XSave()
         {
-            var ret = new XElement(XRoot() ,
+            return new XElement(XRoot() ,
                 new XAttribute("Name", name),
                 new XAttribute("Descr", descr)
                 );
-            return ret;
         }
 
         internal static string XRoot()
