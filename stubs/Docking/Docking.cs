@@ -11,10 +11,6 @@ namespace WeifenLuo.WinFormsUI.Docking
     [Flags]
     public enum DockAreas { Float = 1, DockLeft = 2, DockRight = 4, DockTop = 8, DockBottom = 16, Document = 32 }
 
-    public class DockContentHandler { }
-
-    public class DockPane { }
-
     public class DockContent : Form
     {
         public DockAreas DockAreas { get; set; }

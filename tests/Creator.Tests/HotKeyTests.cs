@@ -66,8 +66,8 @@ public class HotKeyTests
         Assert.Equal((12, 18), (Pos(1).mark.Eng.Start, Pos(1).mark.Eng.End));
 
         // start and end shifts of -0.2, -0.1, +0.1, +0.2 s, each heard again
-        foreach (var (id, start, end) in new[] { (10, 10, 18), (11, 9, 18), (12, 10, 18), (13, 12, 18),
-                                                 (20, 12, 16), (21, 12, 15), (22, 12, 16), (23, 12, 18) })
+        foreach (var (id, start, end) in new[] { (Const.START_2M, 10, 18), (Const.START_1M, 9, 18), (Const.START_1, 10, 18), (Const.START_2, 12, 18),
+                                                 (Const.END_2M, 12, 16), (Const.END_1M, 12, 15), (Const.END_1, 12, 16), (Const.END_2, 12, 18) })
         {
             media.Stop(FileType.eng);
             Key(id);

@@ -18,12 +18,10 @@ namespace Creator.model {
 		/// </summary>
 		public string DIR {
 			get {
-				BaseVar db = (BaseVar)getread(F_DIR, Application.StartupPath);
-				return (string)db;
+				return (string)getread(F_DIR, Application.StartupPath);
 			}
 			set {
-				BaseVar db = (BaseVar)getsave(F_DIR, Application.StartupPath);
-				db.SimpleSet(value);
+				getsave(F_DIR, Application.StartupPath).SimpleSet(value);
 			}
 		}
 		/// <summary>
@@ -31,12 +29,10 @@ namespace Creator.model {
 		/// </summary>
 		public string YANDEX_KEY {
 			get {
-				BaseVar db = (BaseVar)getread(F_YANDEX_KEY, "");
-				return (string)db;
+				return (string)getread(F_YANDEX_KEY, "");
 			}
 			set {
-				BaseVar db = (BaseVar)getsave(F_YANDEX_KEY, "");
-				db.SimpleSet(value);
+				getsave(F_YANDEX_KEY, "").SimpleSet(value);
 			}
 		}
 		/// <summary>
@@ -44,22 +40,18 @@ namespace Creator.model {
 		/// </summary>
 		public float ENG_TEXT_SIZE {
 			get {
-				BaseVar db = (BaseVar)getread(F_ENG_TEXT_SIZE, "9");
-				return (float)db;
+				return (float)getread(F_ENG_TEXT_SIZE, "9");
 			}
 			set {
-				BaseVar db = (BaseVar)getsave(F_ENG_TEXT_SIZE, "9");
-				db.SimpleSet(value);
+				getsave(F_ENG_TEXT_SIZE, "9").SimpleSet(value);
 			}
 		}
 		public float RUS_TEXT_SIZE {
 			get {
-				BaseVar db = (BaseVar)getread(F_RUS_TEXT_SIZE, "9");
-				return (float)db;
+				return (float)getread(F_RUS_TEXT_SIZE, "9");
 			}
 			set {
-				BaseVar db = (BaseVar)getsave(F_RUS_TEXT_SIZE, "9");
-				db.SimpleSet(value);
+				getsave(F_RUS_TEXT_SIZE, "9").SimpleSet(value);
 			}
 		}
 	}

@@ -4,8 +4,6 @@ using Lib.study;
 using Lib.study.files;
 using Lib.study.recs;
 using Lib.study.roles;
-using DocShowDialog = WeifenLuo.WinFormsUI.Docking.DockContentHandler;
-using DocPane = WeifenLuo.WinFormsUI.Docking.DockPane;
 using Creator.types;
 
 namespace Creator.view {

@@ -25,59 +25,59 @@ namespace Creator.view
             llNextRec.Tag = cbNextRec;
             // Each LinkLabel's Tag holds its CheckBox, and each CheckBox's Tag holds a boxed int
             // hotkey id. FromLL and FromCB rely on this chain and cast the id straight to int.
-            cbNextRec.Tag = 1;
+            cbNextRec.Tag = Const.NEXT_REC;
 
             llCopyStart.Tag = cbCopyStart;
-            cbCopyStart.Tag = 2;
+            cbCopyStart.Tag = Const.COPY_START;
 
             llCopyEnd.Tag = cbCopyEnd;
-            cbCopyEnd.Tag = 3;
+            cbCopyEnd.Tag = Const.COPY_END;
 
             llCopyNextCopy.Tag = cbCopyNextCopy;
-            cbCopyNextCopy.Tag = 7;
+            cbCopyNextCopy.Tag = Const.COPY_NEXT_COPY;
 
             llCopyEndStop.Tag = cbCopyEndStop;
-            cbCopyEndStop.Tag = 31;
+            cbCopyEndStop.Tag = Const.COPY_END_STOP;
 
             llPlay.Tag = cbPlay;
-            cbPlay.Tag = 4;
+            cbPlay.Tag = Const.PLAY;
 
             llPlayPart.Tag = cbPlayPart;
-            cbPlayPart.Tag = 6;
+            cbPlayPart.Tag = Const.PLAY_PART;
 
             llBackRec.Tag = cbBackRec;
-            cbBackRec.Tag = 9;
+            cbBackRec.Tag = Const.BACK_REC;
 
             llBackSec.Tag = cbBackSec;
-            cbBackSec.Tag = 30;
+            cbBackSec.Tag = Const.BACK_SEC;
 
             //Вкладка 2
             llS2m.Tag = cbS2m;
-            cbS2m.Tag = 10;
+            cbS2m.Tag = Const.START_2M;
 
             llS1m.Tag = cbS1m;
-            cbS1m.Tag = 11;
+            cbS1m.Tag = Const.START_1M;
 
             llS1.Tag = cbS1;
-            cbS1.Tag = 12;
+            cbS1.Tag = Const.START_1;
 
             llS2.Tag = cbS2;
-            cbS2.Tag = 13;
+            cbS2.Tag = Const.START_2;
 
             llE2m.Tag = cbE2m;
-            cbE2m.Tag = 20;
+            cbE2m.Tag = Const.END_2M;
 
             llE1m.Tag = cbE1m;
-            cbE1m.Tag = 21;
+            cbE1m.Tag = Const.END_1M;
 
             llE1.Tag = cbE1;
-            cbE1.Tag = 22;
+            cbE1.Tag = Const.END_1;
 
             llE2.Tag = cbE2;
-            cbE2.Tag = 23;
+            cbE2.Tag = Const.END_2;
 
             llJoinNext.Tag = cbJoinNext;
-            cbJoinNext.Tag = 34;
+            cbJoinNext.Tag = Const.JOIN_NEXT;
 
             this.hotKeys = model.hotKeys;
             this.model = model;

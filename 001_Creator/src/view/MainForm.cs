@@ -23,8 +23,8 @@ namespace Creator.view {
 		/// </summary>
 		override public void IHotKey(int id) {
 			switch (id) {
-				case 7:events.IHotKey(32);events.IHotKey(3);events.IHotKey(8);events.IHotKey(2);break;
-				case 31:events.IHotKey(3);events.IHotKey(33);break;
+				case Const.COPY_NEXT_COPY:events.IHotKey(Const.PLAY_SIMPLE);events.IHotKey(Const.COPY_END);events.IHotKey(Const.NEXT_REC_V2);events.IHotKey(Const.COPY_START);break;
+				case Const.COPY_END_STOP:events.IHotKey(Const.COPY_END);events.IHotKey(Const.STOP_SIMPLE);break;
 			}
 		}
 		override public void Init() {
@@ -92,8 +92,7 @@ namespace Creator.view {
 			miView_Click((ToolStripMenuItem)sender);
 		}
 		public override Type FindType(string name) {
-			Type tp=Type.GetType(name);
-			return tp;
+			return Type.GetType(name);
 		}
 
 		public void IStudyOpened(Lib.study.Study study) {

@@ -147,10 +147,10 @@ namespace Creator.view {
                 {
                     json = await httpClient.GetStringAsync("https://translate.yandex.net/api/v1.5/tr.json/translate?key=" + key + "&text=" + text + "&lang=en-ru");
                     JObject dataJsonObj = JObject.Parse(json);
-                    string token = (string) dataJsonObj["code"];
+                    string code = (string) dataJsonObj["code"];
                     // The JSON code is read as a string, so a numeric 200 compares as "200". Any
                     // other code appends the raw response instead.
-                    if (token == "200") {
+                    if (code == "200") {
                         JArray jarray = (JArray) dataJsonObj["text"];
                         string t = (string )jarray[0];
                         // The translation is appended to the existing Russian text, not written
@@ -182,7 +182,7 @@ namespace Creator.view {
                 return;
 
             switch (id) {
-                case 34:
+                case Const.JOIN_NEXT:
                     // Toggles the box as a click would, then stores it in rec.
                     cbJoinNext.Checked = !cbJoinNext.Checked;
                     cbJoinNext_Click(null, null);

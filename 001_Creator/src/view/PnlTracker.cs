@@ -88,13 +88,12 @@ namespace Creator.view {
 
       dic.Values.Where(x => x != uc).ToList().ForEach(x => x.UIChecked = false);
       sel = (FileType)uc.Tag;
-      // Despite the name, this is the length of the newly selected track.
-      int old_v = media.GetLength(sel.Value);
+      int length = media.GetLength(sel.Value);
       if (first_sel == FileType.slow)
       { 
         track.Value = media.ChangePos(track.Value, true);
       }
-      track.Maximum = old_v;
+      track.Maximum = length;
       if (sel == FileType.slow) track.Value = media.ChangePos(track.Value, false);
       lbLong.Text = Media.TimeToStr(track.Maximum);
       ServDraw();
@@ -213,7 +212,7 @@ namespace Creator.view {
 
         int recID = rec != null ? rec.ID : 0;
 
-        double max = (double)width / track.Maximum;
+        double scale = (double)width / track.Maximum;
         int left = 0;
 
         graph.DrawLine(penGreen, new Point(0, 0), new Point(width, 0));
@@ -224,8 +223,8 @@ namespace Creator.view {
             int end = 0;
             start = r.mark[sel.Value].Start;
             end = r.mark[sel.Value].End;
-            int xstart = (int)(left + (max * start));
-            int xend = (int)(left + (max * end));
+            int xstart = (int)(left + (scale * start));
+            int xend = (int)(left + (scale * end));
             Pen pen = recID == r.ID ? penRed : penBlue;
             // The segment sits at y 7. The start tick rises to y 0 and the end tick drops to y 14,
             // so touching phrases can still be told apart. The selected rec is drawn red.
@@ -284,8 +283,7 @@ namespace Creator.view {
       if (!sel.HasValue) return;
       if (!cbFollow.Checked) return;
 
-      Lib.study.recs.Rec rec = study.recs.GetRecByPosition(sec, sel.Value);
-      events.IRecPlayed(rec);
+      events.IRecPlayed(study.recs.GetRecByPosition(sec, sel.Value));
     }
     private void tmrStatus_Tick(object sender, EventArgs e) {
       if (study == null || !sel.HasValue) return;
@@ -353,14 +351,14 @@ namespace Creator.view {
 
       switch (id) {
         // These playback hotkeys act whenever a track is selected, even with no rec.
-        case 4: media.IsPlay(sel.Value).IfElse(() => media.Stop(sel.Value), () => media.Play(sel.Value, track.Value)); break;
-        case 32: media.IsPlay(sel.Value).Else(() => media.Play(sel.Value, track.Value)); break;
-        case 33: media.IsPlay(sel.Value).If(() => media.Stop(sel.Value)); break;
+        case Const.PLAY: media.IsPlay(sel.Value).IfElse(() => media.Stop(sel.Value), () => media.Play(sel.Value, track.Value)); break;
+        case Const.PLAY_SIMPLE: media.IsPlay(sel.Value).Else(() => media.Play(sel.Value, track.Value)); break;
+        case Const.STOP_SIMPLE: media.IsPlay(sel.Value).If(() => media.Stop(sel.Value)); break;
       }
 
       DocPhrases doc;
       switch (id) {
-        case 8:
+        case Const.NEXT_REC_V2:
           //IMPORTANT ADD FORM TO EVENTS
           doc = (DocPhrases)events.ContainForm(typeof(DocPhrases));
           if (doc != null) {
@@ -388,9 +386,9 @@ namespace Creator.view {
       if (rec == null) return;
 
       switch (id) {
-        case 2: dic[sel.Value].llCopyTimeToStart_LinkClicked(null, null); break;
-        case 3: dic[sel.Value].llCopyTimeToEnd_LinkClicked(null, null); break;
-        case 9:
+        case Const.COPY_START: dic[sel.Value].llCopyTimeToStart_LinkClicked(null, null); break;
+        case Const.COPY_END: dic[sel.Value].llCopyTimeToEnd_LinkClicked(null, null); break;
+        case Const.BACK_REC:
           doc = (DocPhrases)events.ContainForm(typeof(DocPhrases));
           if (doc != null) {
             // This steps back one row. With SID 3, ID is 2 and row index 1 is read. The slider
@@ -404,52 +402,52 @@ namespace Creator.view {
             }
           }
           break;
-        case 10:
+        case Const.START_2M:
           rec.mark[sel.Value].SetStartRel(-2);
           break;
-        case 11:
+        case Const.START_1M:
           rec.mark[sel.Value].SetStartRel(-1);
           break;
-        case 12:
+        case Const.START_1:
           rec.mark[sel.Value].SetStartRel(+1);
           break;
-        case 13:
+        case Const.START_2:
           rec.mark[sel.Value].SetStartRel(+2);
           break;
 
-        case 20:
+        case Const.END_2M:
           rec.mark[sel.Value].SetEndRel(-2);
           break;
-        case 21:
+        case Const.END_1M:
           rec.mark[sel.Value].SetEndRel(-1);
           break;
-        case 22:
+        case Const.END_1:
           rec.mark[sel.Value].SetEndRel(+1);
           break;
-        case 23:
+        case Const.END_2:
           rec.mark[sel.Value].SetEndRel(+2);
           break;
       }
 
-      // After a boundary shift, the rec is replayed so the change can be heard. Key 6 only
+      // After a boundary shift, the rec is replayed so the change can be heard. PLAY_PART only
       // replays.
       switch (id) {
-        case 6:
-        case 10:
-        case 11:
-        case 12:
-        case 13:
-        case 20:
-        case 21:
-        case 22:
-        case 23:
+        case Const.PLAY_PART:
+        case Const.START_2M:
+        case Const.START_1M:
+        case Const.START_1:
+        case Const.START_2:
+        case Const.END_2M:
+        case Const.END_1M:
+        case Const.END_1:
+        case Const.END_2:
           media.Play(sel.Value, rec);
           break;
       }
 
       switch (id) {
-        case 30:
-          // Key 30 steps back 20 units, clamped at 0. Positions after that point are then cleared
+        case Const.BACK_SEC:
+          // BACK_SEC steps back 20 units, clamped at 0. Positions after that point are then cleared
           // on the selected track.
           if (track.Value > 20) {
             track.Value -= 20;
