@@ -122,7 +122,7 @@ namespace Creator.view
                 //следующая запись
                 case Const.NEXT_REC:
                     if (rec == null) return;
-                    // SID appears to count from 1 while display order counts from 0, so index
+                    // SID counts from 1 while display order counts from 0, so index
                     // newRec - 1 is the row after the current one: SID 3 gives display index 3,
                     // the fourth row.
                     int newRec = rec.SID + 1;
