@@ -72,21 +72,21 @@ namespace CsApp.model.db
     /// </summary>
     public string GetView()
     { // описание клавиши
-      string s1 = f_key.ToString();
-      string s2 = "";
+      string key = f_key.ToString();
+      string modifiers = "";
       if (f_shift)
       {
-        s2 += "Shift+";
+        modifiers += "Shift+";
       }
       if (f_ctrl)
       {
-        s2 += "Ctrl+";
+        modifiers += "Ctrl+";
       }
       if (f_alt)
       {
-        s2 += "Alt+";
+        modifiers += "Alt+";
       }
-      return s2 + s1;
+      return modifiers + key;
     }
 
     /// <summary>
