@@ -96,10 +96,13 @@ public static class App
         return shown;
     }
 
+    /// <summary>A new temporary file name with the given extension.</summary>
+    public static string Tmp(string name) { return Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + name); }
+
     /// <summary>A RIFF/WAVE file of ms milliseconds of silence, 8 kHz 8-bit mono.</summary>
     public static string Wav(int ms)
     {
-        var path = Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + ".wav");
+        var path = Tmp(".wav");
         int n = ms * 8;
         using (var w = new BinaryWriter(File.Create(path)))
         {

@@ -1,7 +1,5 @@
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Const = Creator.Const;
 using Creator.view;

@@ -14,12 +14,10 @@ using Xunit;
 /// <summary>Sound tracks through the MCI stand-in (stubs/winmm): Media, Sound and the panels that use them.</summary>
 public class SoundTests
 {
-    static string Tmp(string name) { return Path.Combine(Path.GetTempPath(), "snd-" + Guid.NewGuid().ToString("N") + name); }
-
     /// <summary>MPEG-1 Layer III frames, 32 kbps at 32 kHz mono: 144 bytes and 36 ms each, after an ID3v2 tag.</summary>
     static string Mp3(int frames)
     {
-        var path = Tmp(".mp3");
+        var path = App.Tmp(".mp3");
         using (var w = new BinaryWriter(File.Create(path)))
         {
             w.Write(Encoding.ASCII.GetBytes("ID3")); w.Write(new byte[] { 3, 0, 0, 0, 0, 0, 20 }); w.Write(new byte[20]);
@@ -70,7 +68,7 @@ public class SoundTests
         var study = Lesson();
         // a file that isn't sound is refused with its copy, and then a sound of that type is taken
         study.files.DelFileManual(study.files.dic[FileType.rus]);
-        var bad = Tmp(".txt");
+        var bad = App.Tmp(".txt");
         File.WriteAllText(bad, "not a sound");
         Assert.True(App.Answer(DialogResult.OK, () => Assert.False(study.files.AddFileManual(bad, FileType.rus))));
         Assert.False(File.Exists(Path.Combine(study.full_dir, Files.FILES[FileType.rus])));
