@@ -43,11 +43,17 @@ public class LessonTests
     [Fact]
     public void OpenFolderWithoutLessonShowsErrorInTitle()
     {
+        // the tracker keeps the closed lesson's track, which the failed one doesn't open
+        App.NewLesson().files.AddFileManual(App.Wav(1000), FileType.eng);
+        var tracker = App.Open<PnlTracker>();
+        Assert.Equal(FileType.eng, tracker.sel);
         App.Model.CloseStudy();
         var dir = Path.Combine(Path.GetTempPath(), "creator-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         App.Model.OpenStudy(dir);
         Assert.Contains("error - это не занятие", App.Form.Text);
+        App.Call(tracker, "tmrStatus_Tick");
+        App.Events.IHotKey(Creator.Const.PLAY);
     }
 
     [Fact]

@@ -240,7 +240,9 @@ public class SoundTests
         var closed = study.media.sound[FileType.eng];
         App.Model.CloseStudy();
         Assert.False(App.Answer(DialogResult.OK, () => Assert.Equal(-1, closed.GetPosition())));
+        var info = App.Open<PnlInfo>();
         App.Model.OpenStudy(study.full_dir);
+        Assert.Contains("Коэффициент замедления: 1.5", info.tbInfo.Lines);
         var again = App.Model.study;
         Assert.Equal(new[] { 40, 60, 50 }, new[] { FileType.eng, FileType.slow, FileType.rus }.Select(x => again.media.GetLength(x)));
         Assert.Equal(1.5f, again.media.sound[FileType.slow].koef, 3);

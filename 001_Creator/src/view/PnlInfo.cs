@@ -35,8 +35,9 @@ namespace Creator.view {
             ListControlEn(false);
         }
 
+        // A loading study reports its slow track's koef before IStudyOpened, which fills the panel.
         public override void IInfoChanged() {
-            FillInfo();
+            if (study != null) FillInfo();
         }
 
         public override void IStudySaved() {

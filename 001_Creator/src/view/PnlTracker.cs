@@ -114,6 +114,13 @@ namespace Creator.view {
       ListControlEn(false);
       dic.Keys.ToList().ForEach(x => dic[x].Enabled = false);
     }
+    /// <summary>
+    /// The tracker stays closed for a failed study, whose media may lack the track kept from the
+    /// last lesson, so that track is dropped.
+    /// </summary>
+    public override void IStudyOpenedErr(Study study) {
+      sel = null;
+    }
     public override void IRecSelected(Rec rec) {
       ListControl2En(rec != null ? true : false);
       dic.Values.ToList().ForEach(x => {
